@@ -1,0 +1,28 @@
+using CyroDor.Entity;
+
+namespace CyroDor
+{
+    // класс для представления LEVEL_3 данных
+    // в декодировання" и кодированном виде
+    public class PacketBlock
+    {
+        //массив данных пакета А1 без crc
+        public byte[] data = new byte[136]; // 144 - 2(version) - 1(length) - 4(ID) - 1(crc) = 136
+        public byte[] version = new byte[2];
+        public byte[] id_tt = new byte[4];
+        // контрольная сумма
+        public byte crc;
+        // длина пакета А1 вместе с контрольной суммой
+        public byte lenght;
+        // TRUE - CRC верна, FALSE - ошибка
+        public bool isCrcOk;
+    }
+
+    public class DataBlock8bit
+    {
+        /// <summary>
+        /// 136 symbols * 6 bits / 8 = 102 bytes.
+        /// </summary>
+        public byte[] data = new byte[102]; // 102 - Data Bytes = 136 * 3/4
+    }
+}
