@@ -2,6 +2,17 @@ using CyroDor.Entity;
 
 namespace CyroDor
 {
+    // длины блоков уровня LEVEL_3
+    public static class Level3
+    {
+        public const string LEVEL_CODE = "LEVEL3";
+        // команда (1) + идентификатор сообщения (2) + данные (99)
+        public const int NOT_CODED_LEVEL3_LENGTH = 102;
+        // 102 байта по 8 бит = 136 символов по 6 бит
+        public const int CODED_LEVEL3_LENGTH = 136;
+        public const int DATA_LEVEL3_LENGTH = 99;
+    }
+
     // класс для представления LEVEL_3 данных
     // в декодировання" и кодированном виде
     public class PacketBlock
