@@ -17,27 +17,31 @@ namespace CyroDor.Tests
             return form;
         }
 
-        [Fact]
-        public void PingQueuesPingString()
+        internal static FormBase Connect(Pty pty)
         {
-            using (var form = ShowForm())
-            {
-                form.buttonPing.PerformClick();
-
-                Assert.Equal(msg.PingStr, form.txQueue.Single().Value.txString);
-            }
+            var form = ShowForm();
+            form.comboComPort.Text = pty.PortName;
+            form.buttonConn.PerformClick();
+            Assert.True(form.buttonDisconn.Enabled, form.statusLabel.Text);
+            return form;
         }
 
         [Fact]
-        public void PingAnswerShowsSenderShortId()
+        public void PingOverThePortShowsShortId()
         {
-            using (var form = ShowForm())
+            using (var pty = new Pty())
+            using (var form = Connect(pty))
             {
-                Assert.Equal(msg.NotValue, form.textShortid.Text);
+                form.buttonPing.PerformClick();
+                form.timerExchange_Tick(null, null);
+                Assert.Equal(msg.PingStr, new string(pty.Read(160).Select(b => (char)b).ToArray()));
 
-                form.ReceiveBytes(Device.PingAnswer("1EEE"));
+                pty.Write(Device.PingAnswer("1EEE"));
+                System.Threading.Thread.Sleep(200);
+                form.timerExchange_Tick(null, null);
 
                 Assert.Equal("1EEE", form.textShortid.Text);
+                Assert.Null(form.txCurrent);
             }
         }
 
