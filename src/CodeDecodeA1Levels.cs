@@ -507,7 +507,7 @@ namespace CyroDor
         private static EventConfig GetEventConfig(byte[] command)
         {
             EventConfig eventConfig = new EventConfig();
-            eventConfig.SpeedChange = Convert.ToSByte(command[0]);
+            eventConfig.SpeedChange = (sbyte)command[0];
             eventConfig.CourseBend = Level4Converter.BytesToUShort(command, 1);
             eventConfig.Distance1 = Level4Converter.BytesToUShort(command, 3);
             eventConfig.Distance2 = Level4Converter.BytesToUShort(command, 5);

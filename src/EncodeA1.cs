@@ -519,7 +519,7 @@ namespace CyroDor
 			#region Fill Attributes
 
 			// порог реагирования на изменение скорости
-			Util.FillCommandAttribute(new byte[] { Convert.ToByte(eventConfig.SpeedChange) },
+			Util.FillCommandAttribute(new byte[] { (byte)eventConfig.SpeedChange },
 				level3Command, currentIndex, 1);
 			currentIndex += 1;
 

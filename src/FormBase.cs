@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using CyroDor.Entity;
 using CyroDor.Error;
 using CyroDor.Properties;
@@ -32,12 +34,20 @@ namespace CyroDor
         private readonly List<byte> rxBuffer = new List<byte>();
         // счетчик идентификаторов сообщений
         private ushort messageCounter;
+        // настройки сотовых операторов
+        private readonly GsmOperatorSetting gsmOperatorSetting = new GsmOperatorSetting();
 
         public FormBase()
         {
             InitializeComponent();
             comboComPort.Items.AddRange(SerialPort.GetPortNames());
             textShortid.Text = msg.NotValue;
+            for (int i = 0; i < 32; i++)
+            {
+                gridEventMask.Rows.Add(i + 1, 0);
+            }
+            gsmOperatorSetting.LoadDictionary();
+            FillOperators();
         }
 
         #region COM порт
@@ -231,6 +241,320 @@ namespace CyroDor
             }
             txCurrent = null;
             ShowMessage("");
+            ShowAnswer(answer);
+        }
+
+        /// <summary>
+        /// Показывает ответ телетрека на вкладке, соответствующей типу ответа.
+        /// </summary>
+        private void ShowAnswer(CommonDescription answer)
+        {
+            if (answer is EventConfig)
+            {
+                ShowEventConfig((EventConfig)answer);
+            }
+            else if (answer is GprsBaseConfig)
+            {
+                ShowGprsBaseConfig((GprsBaseConfig)answer);
+            }
+            else if (answer is PhoneNumberConfig)
+            {
+                ShowPhoneNumberConfig((PhoneNumberConfig)answer);
+            }
+            else if (answer is GprsEmailConfig)
+            {
+                ShowGprsEmailConfig((GprsEmailConfig)answer);
+            }
+        }
+
+        #endregion
+
+        #region Настройки телетрека
+
+        private void buttonRequestEvents_Click(object sender, EventArgs e)
+        {
+            SendCommand(Resources.requestEvents, new SimpleQuery(), EncodeA1.EncodeEventConfigQuery);
+        }
+
+        private void buttonSetEvents_Click(object sender, EventArgs e)
+        {
+            SendCommand(Resources.setEvents, ReadEventConfig(), EncodeA1.EncodeEventConfigSet);
+        }
+
+        private void buttonRequestGprs_Click(object sender, EventArgs e)
+        {
+            SendCommand(Resources.requestGprsSetting, new SimpleQuery(), EncodeA1.EncodeGprsBaseConfigQuery);
+        }
+
+        private void buttonSetGprs_Click(object sender, EventArgs e)
+        {
+            SendCommand(Resources.setGprsSetting, ReadGprsBaseConfig(), EncodeA1.EncodeGprsBaseConfigSet);
+        }
+
+        private void buttonRequestPhones_Click(object sender, EventArgs e)
+        {
+            SendCommand(Resources.requestPhonesSetting, new SimpleQuery(), EncodeA1.EncodePhoneNumberConfigQuery);
+        }
+
+        private void buttonSetPhones_Click(object sender, EventArgs e)
+        {
+            SendCommand(Resources.setPhonesSetting, ReadPhoneNumberConfig(), EncodeA1.EncodePhoneNumberConfigSet);
+        }
+
+        private void buttonRequestServer_Click(object sender, EventArgs e)
+        {
+            SendCommand(Resources.requestServerSetting, new SimpleQuery(), EncodeA1.EncodeGprsEmailConfigQuery);
+        }
+
+        private void buttonSetServer_Click(object sender, EventArgs e)
+        {
+            SendCommand(Resources.setServerSetting, ReadGprsEmailConfig(), EncodeA1.EncodeGprsEmailConfigSet);
+        }
+
+        private void buttonRequeAll_Click(object sender, EventArgs e)
+        {
+            buttonRequestEvents_Click(sender, e);
+            buttonRequestGprs_Click(sender, e);
+            buttonRequestPhones_Click(sender, e);
+            buttonRequestServer_Click(sender, e);
+        }
+
+        private void buttonSetFrFile_Click(object sender, EventArgs e)
+        {
+            buttonSetEvents_Click(sender, e);
+            buttonSetGprs_Click(sender, e);
+            buttonSetPhones_Click(sender, e);
+            buttonSetServer_Click(sender, e);
+        }
+
+        private EventConfig ReadEventConfig()
+        {
+            EventConfig config = new EventConfig();
+            config.Timer1 = (ushort)numberTimer1.Value;
+            config.Timer2 = (ushort)numberTimer2.Value;
+            config.Distance1 = (ushort)numberDistance1.Value;
+            config.Distance2 = (ushort)numberDistance2.Value;
+            config.MinSpeed = (ushort)numberMinSpeed.Value;
+            config.SpeedChange = (sbyte)numberSpeedChange.Value;
+            config.CourseBend = (ushort)numberCourseBend.Value;
+            for (int i = 0; i < config.EventMask.Length; i++)
+            {
+                config.EventMask[i] = Convert.ToUInt16(gridEventMask.Rows[i].Cells[1].Value);
+            }
+            return config;
+        }
+
+        private void ShowEventConfig(EventConfig config)
+        {
+            numberTimer1.Value = config.Timer1;
+            numberTimer2.Value = config.Timer2;
+            numberDistance1.Value = config.Distance1;
+            numberDistance2.Value = config.Distance2;
+            numberMinSpeed.Value = config.MinSpeed;
+            numberSpeedChange.Value = config.SpeedChange;
+            numberCourseBend.Value = config.CourseBend;
+            for (int i = 0; i < config.EventMask.Length; i++)
+            {
+                gridEventMask.Rows[i].Cells[1].Value = config.EventMask[i];
+            }
+        }
+
+        private GprsBaseConfig ReadGprsBaseConfig()
+        {
+            GprsBaseConfig config = new GprsBaseConfig();
+            config.Mode = (ushort)numberMode.Value;
+            config.ApnServer = textApnServer.Text;
+            config.ApnLogin = textApnLogin.Text;
+            config.ApnPassword = textApnPassword.Text;
+            config.DnsServer = textDnsServer.Text;
+            config.DialNumber = textDialNumber.Text;
+            config.GprsLogin = textGprsLogin.Text;
+            config.GprsPassword = textGprsPassword.Text;
+            return config;
+        }
+
+        private void ShowGprsBaseConfig(GprsBaseConfig config)
+        {
+            numberMode.Value = config.Mode;
+            textApnServer.Text = config.ApnServer;
+            textApnLogin.Text = config.ApnLogin;
+            textApnPassword.Text = config.ApnPassword;
+            textDnsServer.Text = config.DnsServer;
+            textDialNumber.Text = config.DialNumber;
+            textGprsLogin.Text = config.GprsLogin;
+            textGprsPassword.Text = config.GprsPassword;
+        }
+
+        private PhoneNumberConfig ReadPhoneNumberConfig()
+        {
+            PhoneNumberConfig config = new PhoneNumberConfig();
+            config.NumberSOS = textNumberSOS.Text;
+            config.NumberDspt = textNumberDspt.Text;
+            config.NumberAccept1 = textNumberAccept1.Text;
+            config.NumberAccept2 = textNumberAccept2.Text;
+            config.NumberAccept3 = textNumberAccept3.Text;
+            config.Name1 = textName1.Text;
+            config.Name2 = textName2.Text;
+            config.Name3 = textName3.Text;
+            return config;
+        }
+
+        private void ShowPhoneNumberConfig(PhoneNumberConfig config)
+        {
+            textNumberSOS.Text = config.NumberSOS;
+            textNumberDspt.Text = config.NumberDspt;
+            textNumberAccept1.Text = config.NumberAccept1;
+            textNumberAccept2.Text = config.NumberAccept2;
+            textNumberAccept3.Text = config.NumberAccept3;
+            textName1.Text = config.Name1;
+            textName2.Text = config.Name2;
+            textName3.Text = config.Name3;
+        }
+
+        private GprsEmailConfig ReadGprsEmailConfig()
+        {
+            GprsEmailConfig config = new GprsEmailConfig();
+            config.SmtpServer = textSmtpServer.Text;
+            config.SmtpLogin = textSmtpLogin.Text;
+            config.SmtpPassword = textSmtpPassword.Text;
+            config.Pop3Server = textPop3Server.Text;
+            config.Pop3Login = textPop3Login.Text;
+            config.Pop3Password = textPop3Password.Text;
+            return config;
+        }
+
+        private void ShowGprsEmailConfig(GprsEmailConfig config)
+        {
+            textSmtpServer.Text = config.SmtpServer;
+            textSmtpLogin.Text = config.SmtpLogin;
+            textSmtpPassword.Text = config.SmtpPassword;
+            textPop3Server.Text = config.Pop3Server;
+            textPop3Login.Text = config.Pop3Login;
+            textPop3Password.Text = config.Pop3Password;
+        }
+
+        #endregion
+
+        #region Сотовые операторы
+
+        private void FillOperators()
+        {
+            comboGsmApper.Items.Clear();
+            string[] operators = gsmOperatorSetting.GetEnumOperators();
+            if (operators != null)
+            {
+                comboGsmApper.Items.AddRange(operators);
+            }
+        }
+
+        private void comboGsmApper_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            StructureSaveOperator setting = gsmOperatorSetting.GetSetting(comboGsmApper.Text);
+            if (setting != null)
+            {
+                textApnServer.Text = setting.AccessPointName;
+                textApnLogin.Text = setting.ApnLogin;
+                textApnPassword.Text = setting.ApnPass;
+                textDnsServer.Text = setting.dnsServ;
+            }
+        }
+
+        private void buttonAddOperator_Click(object sender, EventArgs e)
+        {
+            StructureSaveOperator setting = new StructureSaveOperator();
+            setting.AccessPointName = textApnServer.Text;
+            setting.ApnLogin = textApnLogin.Text;
+            setting.ApnPass = textApnPassword.Text;
+            setting.dnsServ = textDnsServer.Text;
+            gsmOperatorSetting.AddNewOperator(setting);
+            FillOperators();
+        }
+
+        #endregion
+
+        #region Файл настроек
+
+        private void toolSave_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                dialog.Filter = "XML|*.xml";
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    SaveSettings(dialog.FileName);
+                }
+            }
+        }
+
+        private void toolOpen_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Filter = "XML|*.xml";
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    OpenSettings(dialog.FileName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Сохраняет настройки четырех вкладок в XML файл.
+        /// </summary>
+        internal void SaveSettings(string fileName)
+        {
+            StructureSaveSetting setting = new StructureSaveSetting();
+            setting.eventConfigSetting = ReadEventConfig();
+            setting.baseConfigSetting = ReadGprsBaseConfig();
+            setting.phoneConfigSetting = ReadPhoneNumberConfig();
+            setting.emailConfigSetting = ReadGprsEmailConfig();
+            try
+            {
+                using (StreamWriter writer = new StreamWriter(fileName))
+                {
+                    new XmlSerializer(typeof(StructureSaveSetting)).Serialize(writer, setting);
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowMessage(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Заполняет четыре вкладки настройками из XML файла.
+        /// </summary>
+        internal void OpenSettings(string fileName)
+        {
+            StructureSaveSetting setting;
+            try
+            {
+                using (StreamReader reader = new StreamReader(fileName))
+                {
+                    setting = (StructureSaveSetting)new XmlSerializer(typeof(StructureSaveSetting)).Deserialize(reader);
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowMessage(ex.Message);
+                return;
+            }
+            if (setting.eventConfigSetting != null)
+            {
+                ShowEventConfig(setting.eventConfigSetting);
+            }
+            if (setting.baseConfigSetting != null)
+            {
+                ShowGprsBaseConfig(setting.baseConfigSetting);
+            }
+            if (setting.phoneConfigSetting != null)
+            {
+                ShowPhoneNumberConfig(setting.phoneConfigSetting);
+            }
+            if (setting.emailConfigSetting != null)
+            {
+                ShowGprsEmailConfig(setting.emailConfigSetting);
+            }
         }
 
         #endregion
