@@ -718,7 +718,7 @@ namespace CyroDor
                 {
                     // Rows are moved out of the buffer only after the buffer insert succeeded. A
                     // failed insert never triggers the transfer.
-                    command = _commandCache.GetDbCommand<TTransferBufferDBCommand>();
+                    command = _commandCache.GetDbCommand<TransferBufferDBCommand>();
                     status = command.Execute();
                 }
             }

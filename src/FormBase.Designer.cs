@@ -114,6 +114,48 @@ namespace CyroDor
             this.panelConfig = new System.Windows.Forms.Panel();
             this.buttonRequeAll = new System.Windows.Forms.Button();
             this.buttonSetFrFile = new System.Windows.Forms.Button();
+            this.buttonReadParam = new System.Windows.Forms.Button();
+            this.buttonWrParam = new System.Windows.Forms.Button();
+            this.tabTeletr = new System.Windows.Forms.TabPage();
+            this.listTeletr = new System.Windows.Forms.ListView();
+            this.columnTeletrShortid = new System.Windows.Forms.ColumnHeader();
+            this.columnTeletrName = new System.Windows.Forms.ColumnHeader();
+            this.labelTeletrShortid = new System.Windows.Forms.Label();
+            this.textTeletrShortid = new System.Windows.Forms.TextBox();
+            this.labelTeletrName = new System.Windows.Forms.Label();
+            this.textTeletrName = new System.Windows.Forms.TextBox();
+            this.buttonAddNewTele = new System.Windows.Forms.Button();
+            this.buttonEditName = new System.Windows.Forms.Button();
+            this.buttonDeleteTeletr = new System.Windows.Forms.Button();
+            this.labelSimPhone = new System.Windows.Forms.Label();
+            this.comboSimPhone = new System.Windows.Forms.ComboBox();
+            this.buttonSetPhn = new System.Windows.Forms.Button();
+            this.listPhones = new System.Windows.Forms.ListView();
+            this.columnPhoneName = new System.Windows.Forms.ColumnHeader();
+            this.columnPhoneNumber = new System.Windows.Forms.ColumnHeader();
+            this.labelPhoneName = new System.Windows.Forms.Label();
+            this.textPhoneName = new System.Windows.Forms.TextBox();
+            this.labelPhoneNumber = new System.Windows.Forms.Label();
+            this.textPhoneNumber = new System.Windows.Forms.TextBox();
+            this.buttonAddPhn = new System.Windows.Forms.Button();
+            this.gridService = new System.Windows.Forms.DataGridView();
+            this.columnParamName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.columnParamVal = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tabInterfaceSett = new System.Windows.Forms.TabPage();
+            this.labelServer = new System.Windows.Forms.Label();
+            this.textServer = new System.Windows.Forms.TextBox();
+            this.labelDataBase = new System.Windows.Forms.Label();
+            this.textDataBase = new System.Windows.Forms.TextBox();
+            this.labelUser = new System.Windows.Forms.Label();
+            this.textUser = new System.Windows.Forms.TextBox();
+            this.labelPassword = new System.Windows.Forms.Label();
+            this.textPassword = new System.Windows.Forms.TextBox();
+            this.labelDBType = new System.Windows.Forms.Label();
+            this.comboDBType = new System.Windows.Forms.ComboBox();
+            this.labelAuthentication = new System.Windows.Forms.Label();
+            this.comboAuthentication = new System.Windows.Forms.ComboBox();
+            this.labelCommandTimeout = new System.Windows.Forms.Label();
+            this.numberCommandTimeout = new System.Windows.Forms.NumericUpDown();
             this.groupComSett = new System.Windows.Forms.GroupBox();
             this.labelComPort = new System.Windows.Forms.Label();
             this.comboComPort = new System.Windows.Forms.ComboBox();
@@ -125,6 +167,7 @@ namespace CyroDor
             this.toolStrip = new System.Windows.Forms.ToolStrip();
             this.toolOpen = new System.Windows.Forms.ToolStripButton();
             this.toolSave = new System.Windows.Forms.ToolStripButton();
+            this.toolDBSett = new System.Windows.Forms.ToolStripButton();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.statusLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.timerExchange = new System.Windows.Forms.Timer(this.components);
@@ -148,6 +191,10 @@ namespace CyroDor
             this.groupSmtp.SuspendLayout();
             this.groupPop3.SuspendLayout();
             this.panelConfig.SuspendLayout();
+            this.tabTeletr.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gridService)).BeginInit();
+            this.tabInterfaceSett.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numberCommandTimeout)).BeginInit();
             this.groupComSett.SuspendLayout();
             this.toolStrip.SuspendLayout();
             this.statusStrip.SuspendLayout();
@@ -156,12 +203,14 @@ namespace CyroDor
             // tabMain
             // 
             this.tabMain.Controls.Add(this.tabTeltrConf);
+            this.tabMain.Controls.Add(this.tabTeletr);
+            this.tabMain.Controls.Add(this.tabInterfaceSett);
             this.tabMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabMain.Location = new System.Drawing.Point(0, 0);
             this.tabMain.Name = "tabMain";
             this.tabMain.SelectedIndex = 0;
             this.tabMain.Size = new System.Drawing.Size(784, 430);
-            this.tabMain.TabIndex = 53;
+            this.tabMain.TabIndex = 77;
             // 
             // tabTeltrConf
             // 
@@ -171,7 +220,7 @@ namespace CyroDor
             this.tabTeltrConf.Name = "tabTeltrConf";
             this.tabTeltrConf.Padding = new System.Windows.Forms.Padding(3);
             this.tabTeltrConf.Size = new System.Drawing.Size(768, 400);
-            this.tabTeltrConf.TabIndex = 52;
+            this.tabTeltrConf.TabIndex = 54;
             this.tabTeltrConf.Text = global::CyroDor.Properties.Resources.TeltrConf;
             this.tabTeltrConf.UseVisualStyleBackColor = true;
             // 
@@ -186,7 +235,7 @@ namespace CyroDor
             this.tabConfig.Name = "tabConfig";
             this.tabConfig.SelectedIndex = 0;
             this.tabConfig.Size = new System.Drawing.Size(784, 430);
-            this.tabConfig.TabIndex = 50;
+            this.tabConfig.TabIndex = 52;
             // 
             // tabEvents
             // 
@@ -914,11 +963,13 @@ namespace CyroDor
             // 
             this.panelConfig.Controls.Add(this.buttonRequeAll);
             this.panelConfig.Controls.Add(this.buttonSetFrFile);
+            this.panelConfig.Controls.Add(this.buttonReadParam);
+            this.panelConfig.Controls.Add(this.buttonWrParam);
             this.panelConfig.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelConfig.Location = new System.Drawing.Point(3, 360);
             this.panelConfig.Name = "panelConfig";
             this.panelConfig.Size = new System.Drawing.Size(762, 36);
-            this.panelConfig.TabIndex = 51;
+            this.panelConfig.TabIndex = 53;
             // 
             // buttonRequeAll
             // 
@@ -940,6 +991,393 @@ namespace CyroDor
             this.buttonSetFrFile.UseVisualStyleBackColor = true;
             this.buttonSetFrFile.Click += new System.EventHandler(this.buttonSetFrFile_Click);
             // 
+            // buttonReadParam
+            // 
+            this.buttonReadParam.Enabled = false;
+            this.buttonReadParam.Location = new System.Drawing.Point(330, 6);
+            this.buttonReadParam.Name = "buttonReadParam";
+            this.buttonReadParam.Size = new System.Drawing.Size(150, 23);
+            this.buttonReadParam.TabIndex = 50;
+            this.buttonReadParam.Text = global::CyroDor.Properties.Resources.ReadParam;
+            this.buttonReadParam.UseVisualStyleBackColor = true;
+            this.buttonReadParam.Click += new System.EventHandler(this.buttonReadParam_Click);
+            // 
+            // buttonWrParam
+            // 
+            this.buttonWrParam.Enabled = false;
+            this.buttonWrParam.Location = new System.Drawing.Point(490, 6);
+            this.buttonWrParam.Name = "buttonWrParam";
+            this.buttonWrParam.Size = new System.Drawing.Size(150, 23);
+            this.buttonWrParam.TabIndex = 51;
+            this.buttonWrParam.Text = global::CyroDor.Properties.Resources.WrParam;
+            this.buttonWrParam.UseVisualStyleBackColor = true;
+            this.buttonWrParam.Click += new System.EventHandler(this.buttonWrParam_Click);
+            // 
+            // tabTeletr
+            // 
+            this.tabTeletr.Controls.Add(this.listTeletr);
+            this.tabTeletr.Controls.Add(this.labelTeletrShortid);
+            this.tabTeletr.Controls.Add(this.textTeletrShortid);
+            this.tabTeletr.Controls.Add(this.labelTeletrName);
+            this.tabTeletr.Controls.Add(this.textTeletrName);
+            this.tabTeletr.Controls.Add(this.buttonAddNewTele);
+            this.tabTeletr.Controls.Add(this.buttonEditName);
+            this.tabTeletr.Controls.Add(this.buttonDeleteTeletr);
+            this.tabTeletr.Controls.Add(this.labelSimPhone);
+            this.tabTeletr.Controls.Add(this.comboSimPhone);
+            this.tabTeletr.Controls.Add(this.buttonSetPhn);
+            this.tabTeletr.Controls.Add(this.listPhones);
+            this.tabTeletr.Controls.Add(this.labelPhoneName);
+            this.tabTeletr.Controls.Add(this.textPhoneName);
+            this.tabTeletr.Controls.Add(this.labelPhoneNumber);
+            this.tabTeletr.Controls.Add(this.textPhoneNumber);
+            this.tabTeletr.Controls.Add(this.buttonAddPhn);
+            this.tabTeletr.Controls.Add(this.gridService);
+            this.tabTeletr.Enabled = false;
+            this.tabTeletr.Location = new System.Drawing.Point(4, 22);
+            this.tabTeletr.Name = "tabTeletr";
+            this.tabTeletr.Padding = new System.Windows.Forms.Padding(3);
+            this.tabTeletr.Size = new System.Drawing.Size(768, 400);
+            this.tabTeletr.TabIndex = 68;
+            this.tabTeletr.Text = global::CyroDor.Properties.Resources.Teletr;
+            this.tabTeletr.UseVisualStyleBackColor = true;
+            // 
+            // listTeletr
+            // 
+            this.listTeletr.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.columnTeletrShortid,
+            this.columnTeletrName});
+            this.listTeletr.FullRowSelect = true;
+            this.listTeletr.HideSelection = false;
+            this.listTeletr.Location = new System.Drawing.Point(10, 10);
+            this.listTeletr.MultiSelect = false;
+            this.listTeletr.Name = "listTeletr";
+            this.listTeletr.Size = new System.Drawing.Size(250, 250);
+            this.listTeletr.TabIndex = 55;
+            this.listTeletr.UseCompatibleStateImageBehavior = false;
+            this.listTeletr.View = System.Windows.Forms.View.Details;
+            this.listTeletr.SelectedIndexChanged += new System.EventHandler(this.listTeletr_SelectedIndexChanged);
+            // 
+            // columnTeletrShortid
+            // 
+            this.columnTeletrShortid.Text = global::CyroDor.Properties.Resources.Shortid;
+            this.columnTeletrShortid.Width = 80;
+            // 
+            // columnTeletrName
+            // 
+            this.columnTeletrName.Text = global::CyroDor.Properties.Resources.Name;
+            this.columnTeletrName.Width = 160;
+            // 
+            // labelTeletrShortid
+            // 
+            this.labelTeletrShortid.AutoSize = true;
+            this.labelTeletrShortid.Location = new System.Drawing.Point(10, 271);
+            this.labelTeletrShortid.Name = "labelTeletrShortid";
+            this.labelTeletrShortid.Text = global::CyroDor.Properties.Resources.Shortid;
+            // 
+            // textTeletrShortid
+            // 
+            this.textTeletrShortid.Location = new System.Drawing.Point(90, 268);
+            this.textTeletrShortid.Name = "textTeletrShortid";
+            this.textTeletrShortid.Size = new System.Drawing.Size(170, 20);
+            this.textTeletrShortid.TabIndex = 56;
+            // 
+            // labelTeletrName
+            // 
+            this.labelTeletrName.AutoSize = true;
+            this.labelTeletrName.Location = new System.Drawing.Point(10, 297);
+            this.labelTeletrName.Name = "labelTeletrName";
+            this.labelTeletrName.Text = global::CyroDor.Properties.Resources.Name;
+            // 
+            // textTeletrName
+            // 
+            this.textTeletrName.Location = new System.Drawing.Point(90, 294);
+            this.textTeletrName.Name = "textTeletrName";
+            this.textTeletrName.Size = new System.Drawing.Size(170, 20);
+            this.textTeletrName.TabIndex = 57;
+            // 
+            // buttonAddNewTele
+            // 
+            this.buttonAddNewTele.Location = new System.Drawing.Point(10, 322);
+            this.buttonAddNewTele.Name = "buttonAddNewTele";
+            this.buttonAddNewTele.Size = new System.Drawing.Size(200, 23);
+            this.buttonAddNewTele.TabIndex = 58;
+            this.buttonAddNewTele.Text = global::CyroDor.Properties.Resources.AddNewTele;
+            this.buttonAddNewTele.UseVisualStyleBackColor = true;
+            this.buttonAddNewTele.Click += new System.EventHandler(this.buttonAddNewTele_Click);
+            // 
+            // buttonEditName
+            // 
+            this.buttonEditName.Location = new System.Drawing.Point(10, 350);
+            this.buttonEditName.Name = "buttonEditName";
+            this.buttonEditName.Size = new System.Drawing.Size(200, 23);
+            this.buttonEditName.TabIndex = 59;
+            this.buttonEditName.Text = global::CyroDor.Properties.Resources.EditName;
+            this.buttonEditName.UseVisualStyleBackColor = true;
+            this.buttonEditName.Click += new System.EventHandler(this.buttonEditName_Click);
+            // 
+            // buttonDeleteTeletr
+            // 
+            this.buttonDeleteTeletr.Image = global::CyroDor.Properties.Resources.IconX;
+            this.buttonDeleteTeletr.Location = new System.Drawing.Point(220, 322);
+            this.buttonDeleteTeletr.Name = "buttonDeleteTeletr";
+            this.buttonDeleteTeletr.Size = new System.Drawing.Size(40, 51);
+            this.buttonDeleteTeletr.TabIndex = 60;
+            this.buttonDeleteTeletr.UseVisualStyleBackColor = true;
+            this.buttonDeleteTeletr.Click += new System.EventHandler(this.buttonDeleteTeletr_Click);
+            // 
+            // labelSimPhone
+            // 
+            this.labelSimPhone.AutoSize = true;
+            this.labelSimPhone.Location = new System.Drawing.Point(280, 13);
+            this.labelSimPhone.Name = "labelSimPhone";
+            this.labelSimPhone.Text = global::CyroDor.Properties.Resources.SIMCardPhn;
+            // 
+            // comboSimPhone
+            // 
+            this.comboSimPhone.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
+            this.comboSimPhone.Location = new System.Drawing.Point(380, 10);
+            this.comboSimPhone.Name = "comboSimPhone";
+            this.comboSimPhone.Size = new System.Drawing.Size(120, 21);
+            this.comboSimPhone.TabIndex = 61;
+            // 
+            // buttonSetPhn
+            // 
+            this.buttonSetPhn.Location = new System.Drawing.Point(510, 9);
+            this.buttonSetPhn.Name = "buttonSetPhn";
+            this.buttonSetPhn.Size = new System.Drawing.Size(110, 23);
+            this.buttonSetPhn.TabIndex = 62;
+            this.buttonSetPhn.Text = global::CyroDor.Properties.Resources.SetPhn;
+            this.buttonSetPhn.UseVisualStyleBackColor = true;
+            this.buttonSetPhn.Click += new System.EventHandler(this.buttonSetPhn_Click);
+            // 
+            // listPhones
+            // 
+            this.listPhones.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.columnPhoneName,
+            this.columnPhoneNumber});
+            this.listPhones.FullRowSelect = true;
+            this.listPhones.HideSelection = false;
+            this.listPhones.Location = new System.Drawing.Point(280, 40);
+            this.listPhones.MultiSelect = false;
+            this.listPhones.Name = "listPhones";
+            this.listPhones.Size = new System.Drawing.Size(340, 220);
+            this.listPhones.TabIndex = 63;
+            this.listPhones.UseCompatibleStateImageBehavior = false;
+            this.listPhones.View = System.Windows.Forms.View.Details;
+            // 
+            // columnPhoneName
+            // 
+            this.columnPhoneName.Text = global::CyroDor.Properties.Resources.Name;
+            this.columnPhoneName.Width = 150;
+            // 
+            // columnPhoneNumber
+            // 
+            this.columnPhoneNumber.Text = global::CyroDor.Properties.Resources.Phones;
+            this.columnPhoneNumber.Width = 150;
+            // 
+            // labelPhoneName
+            // 
+            this.labelPhoneName.AutoSize = true;
+            this.labelPhoneName.Location = new System.Drawing.Point(280, 271);
+            this.labelPhoneName.Name = "labelPhoneName";
+            this.labelPhoneName.Text = global::CyroDor.Properties.Resources.Name;
+            // 
+            // textPhoneName
+            // 
+            this.textPhoneName.Location = new System.Drawing.Point(390, 268);
+            this.textPhoneName.Name = "textPhoneName";
+            this.textPhoneName.Size = new System.Drawing.Size(120, 20);
+            this.textPhoneName.TabIndex = 64;
+            // 
+            // labelPhoneNumber
+            // 
+            this.labelPhoneNumber.AutoSize = true;
+            this.labelPhoneNumber.Location = new System.Drawing.Point(280, 297);
+            this.labelPhoneNumber.Name = "labelPhoneNumber";
+            this.labelPhoneNumber.Text = global::CyroDor.Properties.Resources.Phones;
+            // 
+            // textPhoneNumber
+            // 
+            this.textPhoneNumber.Location = new System.Drawing.Point(390, 294);
+            this.textPhoneNumber.Name = "textPhoneNumber";
+            this.textPhoneNumber.Size = new System.Drawing.Size(120, 20);
+            this.textPhoneNumber.TabIndex = 65;
+            // 
+            // buttonAddPhn
+            // 
+            this.buttonAddPhn.Location = new System.Drawing.Point(520, 267);
+            this.buttonAddPhn.Name = "buttonAddPhn";
+            this.buttonAddPhn.Size = new System.Drawing.Size(100, 23);
+            this.buttonAddPhn.TabIndex = 66;
+            this.buttonAddPhn.Text = global::CyroDor.Properties.Resources.AddPhn;
+            this.buttonAddPhn.UseVisualStyleBackColor = true;
+            this.buttonAddPhn.Click += new System.EventHandler(this.buttonAddPhn_Click);
+            // 
+            // gridService
+            // 
+            this.gridService.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.columnParamName,
+            this.columnParamVal});
+            this.gridService.AllowUserToAddRows = false;
+            this.gridService.AllowUserToDeleteRows = false;
+            this.gridService.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.gridService.Enabled = true;
+            this.gridService.Location = new System.Drawing.Point(630, 10);
+            this.gridService.Name = "gridService";
+            this.gridService.RowHeadersVisible = false;
+            this.gridService.Size = new System.Drawing.Size(135, 120);
+            this.gridService.TabIndex = 67;
+            this.gridService.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridService_CellValueChanged);
+            // 
+            // columnParamName
+            // 
+            this.columnParamName.HeaderText = global::CyroDor.Properties.Resources.ParamName;
+            this.columnParamName.Name = "columnParamName";
+            this.columnParamName.ReadOnly = true;
+            this.columnParamName.Width = 60;
+            // 
+            // columnParamVal
+            // 
+            this.columnParamVal.HeaderText = global::CyroDor.Properties.Resources.ParamVal;
+            this.columnParamVal.Name = "columnParamVal";
+            this.columnParamVal.Width = 72;
+            // 
+            // tabInterfaceSett
+            // 
+            this.tabInterfaceSett.Controls.Add(this.labelServer);
+            this.tabInterfaceSett.Controls.Add(this.textServer);
+            this.tabInterfaceSett.Controls.Add(this.labelDataBase);
+            this.tabInterfaceSett.Controls.Add(this.textDataBase);
+            this.tabInterfaceSett.Controls.Add(this.labelUser);
+            this.tabInterfaceSett.Controls.Add(this.textUser);
+            this.tabInterfaceSett.Controls.Add(this.labelPassword);
+            this.tabInterfaceSett.Controls.Add(this.textPassword);
+            this.tabInterfaceSett.Controls.Add(this.labelDBType);
+            this.tabInterfaceSett.Controls.Add(this.comboDBType);
+            this.tabInterfaceSett.Controls.Add(this.labelAuthentication);
+            this.tabInterfaceSett.Controls.Add(this.comboAuthentication);
+            this.tabInterfaceSett.Controls.Add(this.labelCommandTimeout);
+            this.tabInterfaceSett.Controls.Add(this.numberCommandTimeout);
+            this.tabInterfaceSett.Location = new System.Drawing.Point(4, 22);
+            this.tabInterfaceSett.Name = "tabInterfaceSett";
+            this.tabInterfaceSett.Padding = new System.Windows.Forms.Padding(3);
+            this.tabInterfaceSett.Size = new System.Drawing.Size(768, 400);
+            this.tabInterfaceSett.TabIndex = 76;
+            this.tabInterfaceSett.Text = global::CyroDor.Properties.Resources.InterfaceSett;
+            this.tabInterfaceSett.UseVisualStyleBackColor = true;
+            // 
+            // labelServer
+            // 
+            this.labelServer.AutoSize = true;
+            this.labelServer.Location = new System.Drawing.Point(10, 15);
+            this.labelServer.Name = "labelServer";
+            this.labelServer.Text = global::CyroDor.Properties.Resources.Server;
+            // 
+            // textServer
+            // 
+            this.textServer.Location = new System.Drawing.Point(130, 12);
+            this.textServer.Name = "textServer";
+            this.textServer.Size = new System.Drawing.Size(150, 20);
+            this.textServer.TabIndex = 69;
+            // 
+            // labelDataBase
+            // 
+            this.labelDataBase.AutoSize = true;
+            this.labelDataBase.Location = new System.Drawing.Point(10, 41);
+            this.labelDataBase.Name = "labelDataBase";
+            this.labelDataBase.Text = "DataBase";
+            // 
+            // textDataBase
+            // 
+            this.textDataBase.Location = new System.Drawing.Point(130, 38);
+            this.textDataBase.Name = "textDataBase";
+            this.textDataBase.Size = new System.Drawing.Size(150, 20);
+            this.textDataBase.TabIndex = 70;
+            // 
+            // labelUser
+            // 
+            this.labelUser.AutoSize = true;
+            this.labelUser.Location = new System.Drawing.Point(10, 67);
+            this.labelUser.Name = "labelUser";
+            this.labelUser.Text = global::CyroDor.Properties.Resources.Login;
+            // 
+            // textUser
+            // 
+            this.textUser.Location = new System.Drawing.Point(130, 64);
+            this.textUser.Name = "textUser";
+            this.textUser.Size = new System.Drawing.Size(150, 20);
+            this.textUser.TabIndex = 71;
+            // 
+            // labelPassword
+            // 
+            this.labelPassword.AutoSize = true;
+            this.labelPassword.Location = new System.Drawing.Point(10, 93);
+            this.labelPassword.Name = "labelPassword";
+            this.labelPassword.Text = global::CyroDor.Properties.Resources.Passw;
+            // 
+            // textPassword
+            // 
+            this.textPassword.Location = new System.Drawing.Point(130, 90);
+            this.textPassword.Name = "textPassword";
+            this.textPassword.Size = new System.Drawing.Size(150, 20);
+            this.textPassword.TabIndex = 72;
+            // 
+            // labelDBType
+            // 
+            this.labelDBType.AutoSize = true;
+            this.labelDBType.Location = new System.Drawing.Point(10, 119);
+            this.labelDBType.Name = "labelDBType";
+            this.labelDBType.Text = "DBType";
+            // 
+            // comboDBType
+            // 
+            this.comboDBType.Items.AddRange(new object[] {
+            "MYSQL",
+            "MSSQL"});
+            this.comboDBType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboDBType.Location = new System.Drawing.Point(130, 116);
+            this.comboDBType.Name = "comboDBType";
+            this.comboDBType.Size = new System.Drawing.Size(150, 21);
+            this.comboDBType.TabIndex = 73;
+            // 
+            // labelAuthentication
+            // 
+            this.labelAuthentication.AutoSize = true;
+            this.labelAuthentication.Location = new System.Drawing.Point(10, 145);
+            this.labelAuthentication.Name = "labelAuthentication";
+            this.labelAuthentication.Text = "Authentication";
+            // 
+            // comboAuthentication
+            // 
+            this.comboAuthentication.Items.AddRange(new object[] {
+            "Windows",
+            "SQL"});
+            this.comboAuthentication.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
+            this.comboAuthentication.Location = new System.Drawing.Point(130, 142);
+            this.comboAuthentication.Name = "comboAuthentication";
+            this.comboAuthentication.Size = new System.Drawing.Size(150, 21);
+            this.comboAuthentication.TabIndex = 74;
+            // 
+            // labelCommandTimeout
+            // 
+            this.labelCommandTimeout.AutoSize = true;
+            this.labelCommandTimeout.Location = new System.Drawing.Point(10, 171);
+            this.labelCommandTimeout.Name = "labelCommandTimeout";
+            this.labelCommandTimeout.Text = "CommandTimeout";
+            // 
+            // numberCommandTimeout
+            // 
+            this.numberCommandTimeout.Location = new System.Drawing.Point(130, 168);
+            this.numberCommandTimeout.Maximum = new decimal(new int[] {
+            100000,
+            0,
+            0,
+            0});
+            this.numberCommandTimeout.Name = "numberCommandTimeout";
+            this.numberCommandTimeout.Size = new System.Drawing.Size(90, 20);
+            this.numberCommandTimeout.TabIndex = 75;
+            // 
             // groupComSett
             // 
             this.groupComSett.Controls.Add(this.labelComPort);
@@ -953,7 +1391,7 @@ namespace CyroDor
             this.groupComSett.Location = new System.Drawing.Point(0, 25);
             this.groupComSett.Name = "groupComSett";
             this.groupComSett.Size = new System.Drawing.Size(784, 52);
-            this.groupComSett.TabIndex = 60;
+            this.groupComSett.TabIndex = 84;
             this.groupComSett.TabStop = false;
             this.groupComSett.Text = global::CyroDor.Properties.Resources.ComSett;
             // 
@@ -969,14 +1407,14 @@ namespace CyroDor
             this.comboComPort.Location = new System.Drawing.Point(80, 18);
             this.comboComPort.Name = "comboComPort";
             this.comboComPort.Size = new System.Drawing.Size(150, 21);
-            this.comboComPort.TabIndex = 55;
+            this.comboComPort.TabIndex = 79;
             // 
             // buttonConn
             // 
             this.buttonConn.Location = new System.Drawing.Point(240, 17);
             this.buttonConn.Name = "buttonConn";
             this.buttonConn.Size = new System.Drawing.Size(100, 23);
-            this.buttonConn.TabIndex = 56;
+            this.buttonConn.TabIndex = 80;
             this.buttonConn.Text = global::CyroDor.Properties.Resources.Conn;
             this.buttonConn.UseVisualStyleBackColor = true;
             this.buttonConn.Click += new System.EventHandler(this.buttonConn_Click);
@@ -987,7 +1425,7 @@ namespace CyroDor
             this.buttonDisconn.Location = new System.Drawing.Point(345, 17);
             this.buttonDisconn.Name = "buttonDisconn";
             this.buttonDisconn.Size = new System.Drawing.Size(100, 23);
-            this.buttonDisconn.TabIndex = 57;
+            this.buttonDisconn.TabIndex = 81;
             this.buttonDisconn.Text = global::CyroDor.Properties.Resources.Disconn;
             this.buttonDisconn.UseVisualStyleBackColor = true;
             this.buttonDisconn.Click += new System.EventHandler(this.buttonDisconn_Click);
@@ -997,7 +1435,7 @@ namespace CyroDor
             this.buttonPing.Location = new System.Drawing.Point(450, 17);
             this.buttonPing.Name = "buttonPing";
             this.buttonPing.Size = new System.Drawing.Size(75, 23);
-            this.buttonPing.TabIndex = 58;
+            this.buttonPing.TabIndex = 82;
             this.buttonPing.Text = global::CyroDor.Properties.Resources.Ping;
             this.buttonPing.UseVisualStyleBackColor = true;
             this.buttonPing.Click += new System.EventHandler(this.buttonPing_Click);
@@ -1015,17 +1453,18 @@ namespace CyroDor
             this.textShortid.Name = "textShortid";
             this.textShortid.ReadOnly = true;
             this.textShortid.Size = new System.Drawing.Size(60, 20);
-            this.textShortid.TabIndex = 59;
+            this.textShortid.TabIndex = 83;
             // 
             // toolStrip
             // 
             this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolOpen,
-            this.toolSave});
+            this.toolSave,
+            this.toolDBSett});
             this.toolStrip.Location = new System.Drawing.Point(0, 0);
             this.toolStrip.Name = "toolStrip";
             this.toolStrip.Size = new System.Drawing.Size(784, 25);
-            this.toolStrip.TabIndex = 54;
+            this.toolStrip.TabIndex = 78;
             // 
             // toolOpen
             // 
@@ -1043,6 +1482,14 @@ namespace CyroDor
             this.toolSave.Text = global::CyroDor.Properties.Resources.Save;
             this.toolSave.Click += new System.EventHandler(this.toolSave_Click);
             // 
+            // toolDBSett
+            // 
+            this.toolDBSett.Image = global::CyroDor.Properties.Resources.database_gear_icon;
+            this.toolDBSett.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolDBSett.Name = "toolDBSett";
+            this.toolDBSett.Text = global::CyroDor.Properties.Resources.DBSett;
+            this.toolDBSett.Click += new System.EventHandler(this.toolDBSett_Click);
+            // 
             // statusStrip
             // 
             this.statusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -1050,7 +1497,7 @@ namespace CyroDor
             this.statusStrip.Location = new System.Drawing.Point(0, 539);
             this.statusStrip.Name = "statusStrip";
             this.statusStrip.Size = new System.Drawing.Size(784, 22);
-            this.statusStrip.TabIndex = 61;
+            this.statusStrip.TabIndex = 85;
             // 
             // statusLabel
             // 
@@ -1079,6 +1526,12 @@ namespace CyroDor
             this.toolStrip.PerformLayout();
             this.groupComSett.ResumeLayout(false);
             this.groupComSett.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numberCommandTimeout)).EndInit();
+            this.tabInterfaceSett.ResumeLayout(false);
+            this.tabInterfaceSett.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gridService)).EndInit();
+            this.tabTeletr.ResumeLayout(false);
+            this.tabTeletr.PerformLayout();
             this.panelConfig.ResumeLayout(false);
             this.panelConfig.PerformLayout();
             this.groupPop3.ResumeLayout(false);
@@ -1199,6 +1652,48 @@ namespace CyroDor
         internal System.Windows.Forms.Panel panelConfig;
         internal System.Windows.Forms.Button buttonRequeAll;
         internal System.Windows.Forms.Button buttonSetFrFile;
+        internal System.Windows.Forms.Button buttonReadParam;
+        internal System.Windows.Forms.Button buttonWrParam;
+        internal System.Windows.Forms.TabPage tabTeletr;
+        internal System.Windows.Forms.ListView listTeletr;
+        internal System.Windows.Forms.ColumnHeader columnTeletrShortid;
+        internal System.Windows.Forms.ColumnHeader columnTeletrName;
+        internal System.Windows.Forms.Label labelTeletrShortid;
+        internal System.Windows.Forms.TextBox textTeletrShortid;
+        internal System.Windows.Forms.Label labelTeletrName;
+        internal System.Windows.Forms.TextBox textTeletrName;
+        internal System.Windows.Forms.Button buttonAddNewTele;
+        internal System.Windows.Forms.Button buttonEditName;
+        internal System.Windows.Forms.Button buttonDeleteTeletr;
+        internal System.Windows.Forms.Label labelSimPhone;
+        internal System.Windows.Forms.ComboBox comboSimPhone;
+        internal System.Windows.Forms.Button buttonSetPhn;
+        internal System.Windows.Forms.ListView listPhones;
+        internal System.Windows.Forms.ColumnHeader columnPhoneName;
+        internal System.Windows.Forms.ColumnHeader columnPhoneNumber;
+        internal System.Windows.Forms.Label labelPhoneName;
+        internal System.Windows.Forms.TextBox textPhoneName;
+        internal System.Windows.Forms.Label labelPhoneNumber;
+        internal System.Windows.Forms.TextBox textPhoneNumber;
+        internal System.Windows.Forms.Button buttonAddPhn;
+        internal System.Windows.Forms.DataGridView gridService;
+        internal System.Windows.Forms.DataGridViewTextBoxColumn columnParamName;
+        internal System.Windows.Forms.DataGridViewTextBoxColumn columnParamVal;
+        internal System.Windows.Forms.TabPage tabInterfaceSett;
+        internal System.Windows.Forms.Label labelServer;
+        internal System.Windows.Forms.TextBox textServer;
+        internal System.Windows.Forms.Label labelDataBase;
+        internal System.Windows.Forms.TextBox textDataBase;
+        internal System.Windows.Forms.Label labelUser;
+        internal System.Windows.Forms.TextBox textUser;
+        internal System.Windows.Forms.Label labelPassword;
+        internal System.Windows.Forms.TextBox textPassword;
+        internal System.Windows.Forms.Label labelDBType;
+        internal System.Windows.Forms.ComboBox comboDBType;
+        internal System.Windows.Forms.Label labelAuthentication;
+        internal System.Windows.Forms.ComboBox comboAuthentication;
+        internal System.Windows.Forms.Label labelCommandTimeout;
+        internal System.Windows.Forms.NumericUpDown numberCommandTimeout;
         internal System.Windows.Forms.GroupBox groupComSett;
         internal System.Windows.Forms.Label labelComPort;
         internal System.Windows.Forms.ComboBox comboComPort;
@@ -1210,6 +1705,7 @@ namespace CyroDor
         internal System.Windows.Forms.ToolStrip toolStrip;
         internal System.Windows.Forms.ToolStripButton toolOpen;
         internal System.Windows.Forms.ToolStripButton toolSave;
+        internal System.Windows.Forms.ToolStripButton toolDBSett;
         internal System.Windows.Forms.StatusStrip statusStrip;
         internal System.Windows.Forms.ToolStripStatusLabel statusLabel;
         internal System.Windows.Forms.Timer timerExchange;

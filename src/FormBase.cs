@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using CyroDor.DAL;
 using CyroDor.Entity;
 using CyroDor.Error;
 using CyroDor.Properties;
+using MySql.Data.MySqlClient;
 
 namespace CyroDor
 {
@@ -36,6 +39,8 @@ namespace CyroDor
         private ushort messageCounter;
         // настройки сотовых операторов
         private readonly GsmOperatorSetting gsmOperatorSetting = new GsmOperatorSetting();
+        // база данных, открывается кнопкой настройки БД
+        internal DbDataManager dbManager;
 
         public FormBase()
         {
@@ -48,6 +53,7 @@ namespace CyroDor
             }
             gsmOperatorSetting.LoadDictionary();
             FillOperators();
+            ShowDbSettings();
         }
 
         #region COM порт
@@ -555,6 +561,323 @@ namespace CyroDor
             {
                 ShowGprsEmailConfig(setting.emailConfigSetting);
             }
+        }
+
+        #endregion
+
+        #region База данных
+
+        private void ShowDbSettings()
+        {
+            Settings settings = Settings.Default;
+            textServer.Text = settings.Server;
+            textDataBase.Text = settings.DataBase;
+            textUser.Text = settings.User;
+            textPassword.Text = settings.Password;
+            comboDBType.Text = settings.DBType;
+            comboAuthentication.Text = settings.Authentication;
+            numberCommandTimeout.Value = settings.CommandTimeout;
+        }
+
+        /// <summary>
+        /// Сохраняет настройки БД, выбирает тип сервера и открывает базу данных.
+        /// </summary>
+        private void toolDBSett_Click(object sender, EventArgs e)
+        {
+            Settings settings = Settings.Default;
+            settings.Server = textServer.Text;
+            settings.DataBase = textDataBase.Text;
+            settings.User = textUser.Text;
+            settings.Password = textPassword.Text;
+            settings.DBType = comboDBType.Text;
+            settings.Authentication = comboAuthentication.Text;
+            settings.CommandTimeout = (int)numberCommandTimeout.Value;
+            settings.Save();
+
+            // тип сервера задается до создания первой команды
+            int dbType = settings.DBType == "MSSQL" ? DriverDb.MssqlUse : DriverDb.MySqlUse;
+            DriverDb.TypeDataBaseUsing = dbType;
+            QueryLayer.TypeDataBaseForUsing = dbType;
+
+            string connectionString;
+            if (dbType == DriverDb.MssqlUse)
+            {
+                SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
+                builder.DataSource = settings.Server;
+                builder.InitialCatalog = settings.DataBase;
+                // проверка подлинности Windows для SQL Server
+                builder.IntegratedSecurity = settings.Authentication == "Windows";
+                if (!builder.IntegratedSecurity)
+                {
+                    builder.UserID = settings.User;
+                    builder.Password = settings.Password;
+                }
+                connectionString = builder.ConnectionString;
+            }
+            else
+            {
+                MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder();
+                builder.Server = settings.Server;
+                builder.Database = settings.DataBase;
+                builder.UserID = settings.User;
+                builder.Password = settings.Password;
+                connectionString = builder.ConnectionString;
+            }
+
+            SetDbState(false);
+            dbManager = new DbDataManager(connectionString);
+            if (FillTeletracks())
+            {
+                SetDbState(true);
+                FillPhones();
+                LoadServiceSetting();
+                ShowMessage("");
+            }
+        }
+
+        private void SetDbState(bool open)
+        {
+            tabTeletr.Enabled = open;
+            buttonReadParam.Enabled = open;
+            buttonWrParam.Enabled = open;
+        }
+
+        /// <summary>
+        /// Заполняет список телетреков; false, если база данных не ответила.
+        /// </summary>
+        private bool FillTeletracks()
+        {
+            ExecutionStatus status;
+            try
+            {
+                status = dbManager.FillMobitelCfg();
+            }
+            catch (Exception ex)
+            {
+                ShowMessage(ex.Message);
+                return false;
+            }
+            if (status != ExecutionStatus.OK)
+            {
+                ShowMessage(status.ToString());
+                return false;
+            }
+
+            DescriptionMobID[] descriptions;
+            dbManager.LoadMobitelDescriptions(out descriptions);
+            listTeletr.Items.Clear();
+            foreach (KeyValuePair<string, int> mobitel in dbManager.dictMobitelID)
+            {
+                ListViewItem item = new ListViewItem(new string[] { mobitel.Key, "" });
+                if (descriptions != null)
+                {
+                    foreach (DescriptionMobID description in descriptions)
+                    {
+                        if (description.mobitelID == mobitel.Value)
+                        {
+                            item.SubItems[1].Text = description.name;
+                            item.Tag = description;
+                        }
+                    }
+                }
+                listTeletr.Items.Add(item);
+            }
+            return true;
+        }
+
+        private void listTeletr_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (listTeletr.SelectedItems.Count == 0)
+            {
+                return;
+            }
+            textTeletrShortid.Text = listTeletr.SelectedItems[0].Text;
+            textTeletrName.Text = listTeletr.SelectedItems[0].SubItems[1].Text;
+            comboSimPhone.Text = dbManager.GetPhoneTt(textTeletrShortid.Text);
+        }
+
+        private void buttonAddNewTele_Click(object sender, EventArgs e)
+        {
+            ShowDbStatus(dbManager.AddNewMobitel(textTeletrShortid.Text, textTeletrName.Text, ""));
+            FillTeletracks();
+        }
+
+        private void buttonEditName_Click(object sender, EventArgs e)
+        {
+            if (!dbManager.dictMobitelID.ContainsKey(textTeletrShortid.Text))
+            {
+                ShowMessage(Resources.unknownID.Replace("%ID%", textTeletrShortid.Text));
+                return;
+            }
+            string description = "";
+            foreach (ListViewItem item in listTeletr.Items)
+            {
+                if (item.Text == textTeletrShortid.Text && item.Tag != null)
+                {
+                    description = ((DescriptionMobID)item.Tag).descr;
+                }
+            }
+            ShowDbStatus(dbManager.UpdateMobitel(textTeletrShortid.Text, textTeletrName.Text, description));
+            FillTeletracks();
+        }
+
+        private void buttonDeleteTeletr_Click(object sender, EventArgs e)
+        {
+            if (listTeletr.SelectedItems.Count == 0)
+            {
+                return;
+            }
+            ShowDbStatus(dbManager.DeleteMobitel(dbManager.dictMobitelID[listTeletr.SelectedItems[0].Text]));
+            FillTeletracks();
+        }
+
+        private void FillPhones()
+        {
+            Dictionary<string, string> phones = new Dictionary<string, string>();
+            ShowDbStatus(dbManager.FillPhones(ref phones));
+            listPhones.Items.Clear();
+            comboSimPhone.Items.Clear();
+            foreach (KeyValuePair<string, string> phone in phones)
+            {
+                listPhones.Items.Add(new ListViewItem(new string[] { phone.Value, phone.Key }));
+                comboSimPhone.Items.Add(phone.Key);
+            }
+        }
+
+        private void buttonAddPhn_Click(object sender, EventArgs e)
+        {
+            int id = 0;
+            ShowDbStatus(dbManager.AddNewPhone(textPhoneName.Text, textPhoneNumber.Text, ref id));
+            FillPhones();
+        }
+
+        private void buttonSetPhn_Click(object sender, EventArgs e)
+        {
+            if (!dbManager.dictMobitelID.ContainsKey(textTeletrShortid.Text))
+            {
+                ShowMessage(Resources.unknownID.Replace("%ID%", textTeletrShortid.Text));
+                return;
+            }
+            ShowDbStatus(dbManager.SavePhoneTt(textTeletrShortid.Text, comboSimPhone.Text));
+            comboSimPhone.Text = dbManager.GetPhoneTt(textTeletrShortid.Text);
+        }
+
+        private void LoadServiceSetting()
+        {
+            string ip = "", port = "", login = "", password = "";
+            ShowDbStatus(dbManager.LoadServiceSetting(ref ip, ref port, ref login, ref password));
+            gridService.Rows.Clear();
+            gridService.Rows.Add(Resources.IP, ip);
+            gridService.Rows.Add(Resources.Port, port);
+            gridService.Rows.Add(Resources.Login, login);
+            gridService.Rows.Add(Resources.Passw, password);
+        }
+
+        private void gridService_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (gridService.Rows.Count < 4 || e.ColumnIndex != 1)
+            {
+                return;
+            }
+            ShowDbStatus(dbManager.SaveServiceSetting(
+                Convert.ToString(gridService.Rows[0].Cells[1].Value), Convert.ToString(gridService.Rows[1].Cells[1].Value),
+                Convert.ToString(gridService.Rows[2].Cells[1].Value), Convert.ToString(gridService.Rows[3].Cells[1].Value)));
+        }
+
+        /// <summary>
+        /// Id телетрека в БД для подключенного короткого ID; -1, если он не зарегистрирован.
+        /// </summary>
+        private int ConnectedMobitelId()
+        {
+            int mobitelId = dbManager.GetMobitelId(textShortid.Text);
+            if (mobitelId < 0)
+            {
+                ShowMessage(Resources.unknownID.Replace("%ID%", textShortid.Text));
+            }
+            return mobitelId;
+        }
+
+        private void buttonWrParam_Click(object sender, EventArgs e)
+        {
+            int mobitelId = ConnectedMobitelId();
+            if (mobitelId < 0)
+            {
+                return;
+            }
+            int messageId;
+            EventConfig eventConfig = ReadEventConfig();
+            eventConfig.MobitelID = mobitelId;
+            if (SaveInMessages(CommandDescriptor.EventConfigSet, mobitelId, out messageId))
+            {
+                ShowDbStatus(dbManager.SaveConfigEvents(messageId, eventConfig));
+            }
+            GprsBaseConfig gprsBaseConfig = ReadGprsBaseConfig();
+            gprsBaseConfig.MobitelID = mobitelId;
+            if (SaveInMessages(CommandDescriptor.GprsBaseConfigSet, mobitelId, out messageId))
+            {
+                ShowDbStatus(dbManager.SaveConfigGprsBase(messageId, gprsBaseConfig));
+            }
+            GprsEmailConfig gprsEmailConfig = ReadGprsEmailConfig();
+            gprsEmailConfig.MobitelID = mobitelId;
+            if (SaveInMessages(CommandDescriptor.GprsEmailConfigSet, mobitelId, out messageId))
+            {
+                ShowDbStatus(dbManager.SaveConfigGprsEmail(messageId, gprsEmailConfig));
+            }
+            PhoneNumberConfig phoneNumberConfig = ReadPhoneNumberConfig();
+            phoneNumberConfig.MobitelID = mobitelId;
+            if (SaveInMessages(CommandDescriptor.PhoneConfigSet, mobitelId, out messageId))
+            {
+                ShowDbStatus(dbManager.SaveConfigPhoneNumbers(messageId, phoneNumberConfig));
+            }
+        }
+
+        /// <summary>
+        /// Записывает сообщение с настройкой телетрека, к которому привязывается настройка в БД.
+        /// </summary>
+        private bool SaveInMessages(CommandDescriptor command, int mobitelId, out int messageId)
+        {
+            return ShowDbStatus(dbManager.SaveInMessages(serialPort.PortName, (int)command, mobitelId, messageCounter, out messageId));
+        }
+
+        private void buttonReadParam_Click(object sender, EventArgs e)
+        {
+            int mobitelId = ConnectedMobitelId();
+            if (mobitelId < 0)
+            {
+                return;
+            }
+            EventConfig eventConfig = ReadEventConfig();
+            if (ShowDbStatus(dbManager.GetConfigEvents(mobitelId, ref eventConfig)))
+            {
+                ShowEventConfig(eventConfig);
+            }
+            GprsBaseConfig gprsBaseConfig = ReadGprsBaseConfig();
+            if (ShowDbStatus(dbManager.GetConfigGprsBase(mobitelId, ref gprsBaseConfig)))
+            {
+                ShowGprsBaseConfig(gprsBaseConfig);
+            }
+            GprsEmailConfig gprsEmailConfig = ReadGprsEmailConfig();
+            if (ShowDbStatus(dbManager.GetConfigGprsEmail(mobitelId, ref gprsEmailConfig)))
+            {
+                ShowGprsEmailConfig(gprsEmailConfig);
+            }
+            PhoneNumberConfig phoneNumberConfig = ReadPhoneNumberConfig();
+            if (ShowDbStatus(dbManager.GetConfigPhoneNumbers(mobitelId, ref phoneNumberConfig)))
+            {
+                ShowPhoneNumberConfig(phoneNumberConfig);
+            }
+        }
+
+        /// <summary>
+        /// Показывает неуспешный статус операции с БД; true, если операция выполнена.
+        /// </summary>
+        private bool ShowDbStatus(ExecutionStatus status)
+        {
+            if (status != ExecutionStatus.OK)
+            {
+                ShowMessage(status.ToString());
+            }
+            return status == ExecutionStatus.OK;
         }
 
         #endregion

@@ -71,12 +71,13 @@ namespace CyroDor.SrvDBCommand
             driverDb.Command_Connect = Connection;
             driverDb.ConnectionOpen();
 
-            // With no matching row, a MySql scalar returns null, not DBNull; then the DBNull check
-            // passes and Convert.ToInt32(null) gives 0 with status OK.
+            // With no matching row, a MySql scalar returns null, not DBNull; a failed query also
+            // gives null, because CommandExecuteScalar shows the error and returns null.
             object result = driverDb.CommandExecuteScalar();
 
-            // A NULL value in the matched row yields ERROR_DATA, and MobitelId stays -1.
-            if (result == DBNull.Value)
+            // No matching row, a failed query or a NULL value in the matched row yields
+            // ERROR_DATA, and MobitelId stays -1.
+            if (result == null || result == DBNull.Value)
                 return ExecutionStatus.ERROR_DATA;
 
             // Convert accepts any numeric column type, such as long or unsigned, as long as the

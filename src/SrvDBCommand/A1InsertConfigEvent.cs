@@ -1,0 +1,95 @@
+using System;
+
+using MySql.Data.MySqlClient;
+using System.Data;
+using CyroDor.DAL;
+using CyroDor.Entity;
+
+
+namespace CyroDor.SrvDBCommand
+{
+    /// <summary>
+    /// Запись настроек событий телетрека в таблицу ConfigEvent
+    /// </summary>
+    internal class A1InsertConfigEvent : SrvDbCommand
+    {
+        #region поля
+        private string QUERY = DAL.QueryLayer.InsertIntoConfigEvent;
+
+        private DriverDb driverDb = new DriverDb();
+        #endregion
+
+        #region конструкторы
+        public A1InsertConfigEvent(string connectionString)
+            : base(connectionString)
+        {
+            driverDb.GetCommand = this.MyDbCommand;
+            driverDb.CommandType(System.Data.CommandType.Text);
+            driverDb.CommandText(QUERY);
+
+            // параметры добавляются в порядке запроса, Init задаёт значения по индексу
+            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Name", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Descr", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Message_ID", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "tmr1Log", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "tmr2Send", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "tmr3Zone", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "dist1Log", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "dist2Send", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "dist3Zone", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "gprsEmail", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "gprsFtp", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "gprsSocket", driverDb.GettingInt32());
+            for (int i = 1; i < 32; i++)
+                driverDb.CommandParametersAdd(driverDb.ParamPrefics + "maskEvent" + Convert.ToString(i), driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "deltaTimeZone", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "maskSensor", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "MobitelId", driverDb.GettingInt32());
+        }
+        #endregion
+
+        #region методы
+        public override void Init(params object[] initObjects)
+        {
+            if (initObjects == null)
+            {
+                throw new ArgumentNullException("object[] initObjects", string.Format("Srv_2. В метод {0} класса {1} не передан параметр {2}.", "Init", "A1InsertConfigEvent", "object[] initObjects"));
+            }
+            if (initObjects.Length != 3)
+            {
+                throw new ArgumentException(string.Format("Srv_48. Команде {0} в метод Init передан параметр object[] initObjects длиной {1}, ожидалось принять массив длиной {2}.", "A1InsertConfigEvent", initObjects.Length, 3), "object[] initObjects");
+            }
+
+            driverDb.CommandParametersValue(0, "");
+            driverDb.CommandParametersValue(1, "");
+            driverDb.CommandParametersValue(2, (int)initObjects[0]);
+            EventConfig config = (EventConfig)initObjects[2];
+            // соответствие полей то же, что при чтении в DbDataManager.GetConfigEvents
+            driverDb.CommandParametersValue(3, (int)config.MinSpeed);
+            driverDb.CommandParametersValue(4, (int)config.Timer1);
+            driverDb.CommandParametersValue(5, (int)config.Timer2);
+            driverDb.CommandParametersValue(6, (int)config.CourseBend);
+            driverDb.CommandParametersValue(7, (int)config.Distance1);
+            driverDb.CommandParametersValue(8, (int)config.Distance2);
+            driverDb.CommandParametersValue(9, 0);
+            driverDb.CommandParametersValue(10, 0);
+            driverDb.CommandParametersValue(11, 0);
+            // маски событий 1..31 (EventMask[0..30])
+            for (int i = 0; i < 31; i++)
+                driverDb.CommandParametersValue(12 + i, (int)config.EventMask[i]);
+            driverDb.CommandParametersValue(43, (int)config.SpeedChange);
+            driverDb.CommandParametersValue(44, 0);
+            driverDb.CommandParametersValue(45, (int)initObjects[1]);
+        }
+
+        protected override ExecutionStatus InternalExecute()
+        {
+            driverDb.Command_Connect = this.Connection;
+            driverDb.ConnectionOpen();
+            driverDb.CommandExecuteNonQuery();
+
+            return ExecutionStatus.OK;
+        }
+        #endregion
+    }
+}
