@@ -83,17 +83,16 @@ namespace CyroDor
             dataGpsInfo.MobitelID = Convert.ToString(mobitelID);
             dataGpsInfo.LogID = Convert.ToString(dataGps.LogID);
             dataGpsInfo.UnixTime = Convert.ToString(dataGps.Time);
-            // Note that DataGps coordinates from GetDataGps are already multiplied by 10 there, so
-            // this call scales them by 100 in total.
-            dataGpsInfo.Latitude = Convert.ToString(dataGps.Latitude * 10);
-            dataGpsInfo.Longitude = Convert.ToString(dataGps.Longitude * 10);
+            // DataGps coordinates from GetDataGps are already multiplied by 10 there.
+            dataGpsInfo.Latitude = Convert.ToString(dataGps.Latitude);
+            dataGpsInfo.Longitude = Convert.ToString(dataGps.Longitude);
             dataGpsInfo.Speed = Convert.ToString(dataGps.Speed);
             dataGpsInfo.Direction = Convert.ToString(dataGps.Direction);
             dataGpsInfo.Altitude = Convert.ToString(dataGps.Altitude);
 
             //фильтрация недостоверных GPS данных
-            if (Math.Abs(dataGps.Longitude * 10) > MAX_LONGITUDE || 
-                Math.Abs(dataGps.Latitude * 10) > MAX_LATITUDE || 
+            if (Math.Abs(dataGps.Longitude) > MAX_LONGITUDE || 
+                Math.Abs(dataGps.Latitude) > MAX_LATITUDE || 
                 dataGps.Speed > MAX_SPEED || 
                 dataGps.Speed < 0)
             {

@@ -712,7 +712,7 @@ namespace CyroDor
 
                 // An empty listDataGps still runs the insert, with an empty array.
                 ISrvDbCommand command = _commandCache.GetDbCommand<TInsertDataInBufferDBCommand>();
-                command.Init(arrStr.ToArray());
+                command.Init((object)arrStr.ToArray());
                 status = command.Execute(); 
                 if (status == ExecutionStatus.OK)
                 {

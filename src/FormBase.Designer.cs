@@ -116,6 +116,40 @@ namespace CyroDor
             this.buttonSetFrFile = new System.Windows.Forms.Button();
             this.buttonReadParam = new System.Windows.Forms.Button();
             this.buttonWrParam = new System.Windows.Forms.Button();
+            this.tabOnline = new System.Windows.Forms.TabPage();
+            this.groupGps = new System.Windows.Forms.GroupBox();
+            this.labelTime = new System.Windows.Forms.Label();
+            this.textTime = new System.Windows.Forms.TextBox();
+            this.labelLatitude = new System.Windows.Forms.Label();
+            this.textLatitude = new System.Windows.Forms.TextBox();
+            this.labelLongitude = new System.Windows.Forms.Label();
+            this.textLongitude = new System.Windows.Forms.TextBox();
+            this.labelSpeed = new System.Windows.Forms.Label();
+            this.textSpeed = new System.Windows.Forms.TextBox();
+            this.labelAltitude = new System.Windows.Forms.Label();
+            this.textAltitude = new System.Windows.Forms.TextBox();
+            this.labelDirection = new System.Windows.Forms.Label();
+            this.textDirection = new System.Windows.Forms.TextBox();
+            this.labelValid = new System.Windows.Forms.Label();
+            this.textValid = new System.Windows.Forms.TextBox();
+            this.groupSensors = new System.Windows.Forms.GroupBox();
+            this.labelSensor1 = new System.Windows.Forms.Label();
+            this.textSensor1 = new System.Windows.Forms.TextBox();
+            this.labelSensor2 = new System.Windows.Forms.Label();
+            this.textSensor2 = new System.Windows.Forms.TextBox();
+            this.labelSensor3 = new System.Windows.Forms.Label();
+            this.textSensor3 = new System.Windows.Forms.TextBox();
+            this.labelSensor4 = new System.Windows.Forms.Label();
+            this.textSensor4 = new System.Windows.Forms.TextBox();
+            this.labelSensor5 = new System.Windows.Forms.Label();
+            this.textSensor5 = new System.Windows.Forms.TextBox();
+            this.labelSensor6 = new System.Windows.Forms.Label();
+            this.textSensor6 = new System.Windows.Forms.TextBox();
+            this.labelSensor7 = new System.Windows.Forms.Label();
+            this.textSensor7 = new System.Windows.Forms.TextBox();
+            this.labelSensor8 = new System.Windows.Forms.Label();
+            this.textSensor8 = new System.Windows.Forms.TextBox();
+            this.buttonRequestGpsData = new System.Windows.Forms.Button();
             this.tabTeletr = new System.Windows.Forms.TabPage();
             this.listTeletr = new System.Windows.Forms.ListView();
             this.columnTeletrShortid = new System.Windows.Forms.ColumnHeader();
@@ -191,6 +225,9 @@ namespace CyroDor
             this.groupSmtp.SuspendLayout();
             this.groupPop3.SuspendLayout();
             this.panelConfig.SuspendLayout();
+            this.tabOnline.SuspendLayout();
+            this.groupGps.SuspendLayout();
+            this.groupSensors.SuspendLayout();
             this.tabTeletr.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridService)).BeginInit();
             this.tabInterfaceSett.SuspendLayout();
@@ -203,6 +240,7 @@ namespace CyroDor
             // tabMain
             // 
             this.tabMain.Controls.Add(this.tabTeltrConf);
+            this.tabMain.Controls.Add(this.tabOnline);
             this.tabMain.Controls.Add(this.tabTeletr);
             this.tabMain.Controls.Add(this.tabInterfaceSett);
             this.tabMain.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -210,7 +248,7 @@ namespace CyroDor
             this.tabMain.Name = "tabMain";
             this.tabMain.SelectedIndex = 0;
             this.tabMain.Size = new System.Drawing.Size(784, 430);
-            this.tabMain.TabIndex = 77;
+            this.tabMain.TabIndex = 96;
             // 
             // tabTeltrConf
             // 
@@ -1013,6 +1051,302 @@ namespace CyroDor
             this.buttonWrParam.UseVisualStyleBackColor = true;
             this.buttonWrParam.Click += new System.EventHandler(this.buttonWrParam_Click);
             // 
+            // tabOnline
+            // 
+            this.tabOnline.Controls.Add(this.groupGps);
+            this.tabOnline.Controls.Add(this.groupSensors);
+            this.tabOnline.Controls.Add(this.buttonRequestGpsData);
+            this.tabOnline.Location = new System.Drawing.Point(4, 22);
+            this.tabOnline.Name = "tabOnline";
+            this.tabOnline.Padding = new System.Windows.Forms.Padding(3);
+            this.tabOnline.Size = new System.Drawing.Size(768, 400);
+            this.tabOnline.TabIndex = 95;
+            this.tabOnline.Text = global::CyroDor.Properties.Resources.Online;
+            this.tabOnline.UseVisualStyleBackColor = true;
+            // 
+            // groupGps
+            // 
+            this.groupGps.Controls.Add(this.labelTime);
+            this.groupGps.Controls.Add(this.textTime);
+            this.groupGps.Controls.Add(this.labelLatitude);
+            this.groupGps.Controls.Add(this.textLatitude);
+            this.groupGps.Controls.Add(this.labelLongitude);
+            this.groupGps.Controls.Add(this.textLongitude);
+            this.groupGps.Controls.Add(this.labelSpeed);
+            this.groupGps.Controls.Add(this.textSpeed);
+            this.groupGps.Controls.Add(this.labelAltitude);
+            this.groupGps.Controls.Add(this.textAltitude);
+            this.groupGps.Controls.Add(this.labelDirection);
+            this.groupGps.Controls.Add(this.textDirection);
+            this.groupGps.Controls.Add(this.labelValid);
+            this.groupGps.Controls.Add(this.textValid);
+            this.groupGps.Location = new System.Drawing.Point(10, 10);
+            this.groupGps.Name = "groupGps";
+            this.groupGps.Size = new System.Drawing.Size(270, 205);
+            this.groupGps.TabIndex = 84;
+            this.groupGps.TabStop = false;
+            this.groupGps.Text = global::CyroDor.Properties.Resources.GPS;
+            // 
+            // labelTime
+            // 
+            this.labelTime.AutoSize = true;
+            this.labelTime.Location = new System.Drawing.Point(10, 23);
+            this.labelTime.Name = "labelTime";
+            this.labelTime.Text = "Time";
+            // 
+            // textTime
+            // 
+            this.textTime.Location = new System.Drawing.Point(120, 20);
+            this.textTime.Name = "textTime";
+            this.textTime.ReadOnly = true;
+            this.textTime.Size = new System.Drawing.Size(130, 20);
+            this.textTime.TabIndex = 77;
+            // 
+            // labelLatitude
+            // 
+            this.labelLatitude.AutoSize = true;
+            this.labelLatitude.Location = new System.Drawing.Point(10, 49);
+            this.labelLatitude.Name = "labelLatitude";
+            this.labelLatitude.Text = "Latitude";
+            // 
+            // textLatitude
+            // 
+            this.textLatitude.Location = new System.Drawing.Point(120, 46);
+            this.textLatitude.Name = "textLatitude";
+            this.textLatitude.ReadOnly = true;
+            this.textLatitude.Size = new System.Drawing.Size(130, 20);
+            this.textLatitude.TabIndex = 78;
+            // 
+            // labelLongitude
+            // 
+            this.labelLongitude.AutoSize = true;
+            this.labelLongitude.Location = new System.Drawing.Point(10, 75);
+            this.labelLongitude.Name = "labelLongitude";
+            this.labelLongitude.Text = "Longitude";
+            // 
+            // textLongitude
+            // 
+            this.textLongitude.Location = new System.Drawing.Point(120, 72);
+            this.textLongitude.Name = "textLongitude";
+            this.textLongitude.ReadOnly = true;
+            this.textLongitude.Size = new System.Drawing.Size(130, 20);
+            this.textLongitude.TabIndex = 79;
+            // 
+            // labelSpeed
+            // 
+            this.labelSpeed.AutoSize = true;
+            this.labelSpeed.Location = new System.Drawing.Point(10, 101);
+            this.labelSpeed.Name = "labelSpeed";
+            this.labelSpeed.Text = global::CyroDor.Properties.Resources.Speed;
+            // 
+            // textSpeed
+            // 
+            this.textSpeed.Location = new System.Drawing.Point(120, 98);
+            this.textSpeed.Name = "textSpeed";
+            this.textSpeed.ReadOnly = true;
+            this.textSpeed.Size = new System.Drawing.Size(130, 20);
+            this.textSpeed.TabIndex = 80;
+            // 
+            // labelAltitude
+            // 
+            this.labelAltitude.AutoSize = true;
+            this.labelAltitude.Location = new System.Drawing.Point(10, 127);
+            this.labelAltitude.Name = "labelAltitude";
+            this.labelAltitude.Text = "Altitude";
+            // 
+            // textAltitude
+            // 
+            this.textAltitude.Location = new System.Drawing.Point(120, 124);
+            this.textAltitude.Name = "textAltitude";
+            this.textAltitude.ReadOnly = true;
+            this.textAltitude.Size = new System.Drawing.Size(130, 20);
+            this.textAltitude.TabIndex = 81;
+            // 
+            // labelDirection
+            // 
+            this.labelDirection.AutoSize = true;
+            this.labelDirection.Location = new System.Drawing.Point(10, 153);
+            this.labelDirection.Name = "labelDirection";
+            this.labelDirection.Text = "Direction";
+            // 
+            // textDirection
+            // 
+            this.textDirection.Location = new System.Drawing.Point(120, 150);
+            this.textDirection.Name = "textDirection";
+            this.textDirection.ReadOnly = true;
+            this.textDirection.Size = new System.Drawing.Size(130, 20);
+            this.textDirection.TabIndex = 82;
+            // 
+            // labelValid
+            // 
+            this.labelValid.AutoSize = true;
+            this.labelValid.Location = new System.Drawing.Point(10, 179);
+            this.labelValid.Name = "labelValid";
+            this.labelValid.Text = global::CyroDor.Properties.Resources.Valid;
+            // 
+            // textValid
+            // 
+            this.textValid.Location = new System.Drawing.Point(120, 176);
+            this.textValid.Name = "textValid";
+            this.textValid.ReadOnly = true;
+            this.textValid.Size = new System.Drawing.Size(130, 20);
+            this.textValid.TabIndex = 83;
+            // 
+            // groupSensors
+            // 
+            this.groupSensors.Controls.Add(this.labelSensor1);
+            this.groupSensors.Controls.Add(this.textSensor1);
+            this.groupSensors.Controls.Add(this.labelSensor2);
+            this.groupSensors.Controls.Add(this.textSensor2);
+            this.groupSensors.Controls.Add(this.labelSensor3);
+            this.groupSensors.Controls.Add(this.textSensor3);
+            this.groupSensors.Controls.Add(this.labelSensor4);
+            this.groupSensors.Controls.Add(this.textSensor4);
+            this.groupSensors.Controls.Add(this.labelSensor5);
+            this.groupSensors.Controls.Add(this.textSensor5);
+            this.groupSensors.Controls.Add(this.labelSensor6);
+            this.groupSensors.Controls.Add(this.textSensor6);
+            this.groupSensors.Controls.Add(this.labelSensor7);
+            this.groupSensors.Controls.Add(this.textSensor7);
+            this.groupSensors.Controls.Add(this.labelSensor8);
+            this.groupSensors.Controls.Add(this.textSensor8);
+            this.groupSensors.Location = new System.Drawing.Point(290, 10);
+            this.groupSensors.Name = "groupSensors";
+            this.groupSensors.Size = new System.Drawing.Size(270, 230);
+            this.groupSensors.TabIndex = 93;
+            this.groupSensors.TabStop = false;
+            this.groupSensors.Text = global::CyroDor.Properties.Resources.Sensors;
+            // 
+            // labelSensor1
+            // 
+            this.labelSensor1.AutoSize = true;
+            this.labelSensor1.Location = new System.Drawing.Point(10, 23);
+            this.labelSensor1.Name = "labelSensor1";
+            this.labelSensor1.Text = "Sensor1";
+            // 
+            // textSensor1
+            // 
+            this.textSensor1.Location = new System.Drawing.Point(120, 20);
+            this.textSensor1.Name = "textSensor1";
+            this.textSensor1.ReadOnly = true;
+            this.textSensor1.Size = new System.Drawing.Size(130, 20);
+            this.textSensor1.TabIndex = 85;
+            // 
+            // labelSensor2
+            // 
+            this.labelSensor2.AutoSize = true;
+            this.labelSensor2.Location = new System.Drawing.Point(10, 49);
+            this.labelSensor2.Name = "labelSensor2";
+            this.labelSensor2.Text = "Sensor2";
+            // 
+            // textSensor2
+            // 
+            this.textSensor2.Location = new System.Drawing.Point(120, 46);
+            this.textSensor2.Name = "textSensor2";
+            this.textSensor2.ReadOnly = true;
+            this.textSensor2.Size = new System.Drawing.Size(130, 20);
+            this.textSensor2.TabIndex = 86;
+            // 
+            // labelSensor3
+            // 
+            this.labelSensor3.AutoSize = true;
+            this.labelSensor3.Location = new System.Drawing.Point(10, 75);
+            this.labelSensor3.Name = "labelSensor3";
+            this.labelSensor3.Text = "Sensor3";
+            // 
+            // textSensor3
+            // 
+            this.textSensor3.Location = new System.Drawing.Point(120, 72);
+            this.textSensor3.Name = "textSensor3";
+            this.textSensor3.ReadOnly = true;
+            this.textSensor3.Size = new System.Drawing.Size(130, 20);
+            this.textSensor3.TabIndex = 87;
+            // 
+            // labelSensor4
+            // 
+            this.labelSensor4.AutoSize = true;
+            this.labelSensor4.Location = new System.Drawing.Point(10, 101);
+            this.labelSensor4.Name = "labelSensor4";
+            this.labelSensor4.Text = "Sensor4";
+            // 
+            // textSensor4
+            // 
+            this.textSensor4.Location = new System.Drawing.Point(120, 98);
+            this.textSensor4.Name = "textSensor4";
+            this.textSensor4.ReadOnly = true;
+            this.textSensor4.Size = new System.Drawing.Size(130, 20);
+            this.textSensor4.TabIndex = 88;
+            // 
+            // labelSensor5
+            // 
+            this.labelSensor5.AutoSize = true;
+            this.labelSensor5.Location = new System.Drawing.Point(10, 127);
+            this.labelSensor5.Name = "labelSensor5";
+            this.labelSensor5.Text = "Sensor5";
+            // 
+            // textSensor5
+            // 
+            this.textSensor5.Location = new System.Drawing.Point(120, 124);
+            this.textSensor5.Name = "textSensor5";
+            this.textSensor5.ReadOnly = true;
+            this.textSensor5.Size = new System.Drawing.Size(130, 20);
+            this.textSensor5.TabIndex = 89;
+            // 
+            // labelSensor6
+            // 
+            this.labelSensor6.AutoSize = true;
+            this.labelSensor6.Location = new System.Drawing.Point(10, 153);
+            this.labelSensor6.Name = "labelSensor6";
+            this.labelSensor6.Text = "Sensor6";
+            // 
+            // textSensor6
+            // 
+            this.textSensor6.Location = new System.Drawing.Point(120, 150);
+            this.textSensor6.Name = "textSensor6";
+            this.textSensor6.ReadOnly = true;
+            this.textSensor6.Size = new System.Drawing.Size(130, 20);
+            this.textSensor6.TabIndex = 90;
+            // 
+            // labelSensor7
+            // 
+            this.labelSensor7.AutoSize = true;
+            this.labelSensor7.Location = new System.Drawing.Point(10, 179);
+            this.labelSensor7.Name = "labelSensor7";
+            this.labelSensor7.Text = "Sensor7";
+            // 
+            // textSensor7
+            // 
+            this.textSensor7.Location = new System.Drawing.Point(120, 176);
+            this.textSensor7.Name = "textSensor7";
+            this.textSensor7.ReadOnly = true;
+            this.textSensor7.Size = new System.Drawing.Size(130, 20);
+            this.textSensor7.TabIndex = 91;
+            // 
+            // labelSensor8
+            // 
+            this.labelSensor8.AutoSize = true;
+            this.labelSensor8.Location = new System.Drawing.Point(10, 205);
+            this.labelSensor8.Name = "labelSensor8";
+            this.labelSensor8.Text = "Sensor8";
+            // 
+            // textSensor8
+            // 
+            this.textSensor8.Location = new System.Drawing.Point(120, 202);
+            this.textSensor8.Name = "textSensor8";
+            this.textSensor8.ReadOnly = true;
+            this.textSensor8.Size = new System.Drawing.Size(130, 20);
+            this.textSensor8.TabIndex = 92;
+            // 
+            // buttonRequestGpsData
+            // 
+            this.buttonRequestGpsData.Location = new System.Drawing.Point(580, 10);
+            this.buttonRequestGpsData.Name = "buttonRequestGpsData";
+            this.buttonRequestGpsData.Size = new System.Drawing.Size(150, 23);
+            this.buttonRequestGpsData.TabIndex = 94;
+            this.buttonRequestGpsData.Text = global::CyroDor.Properties.Resources.requestGpsData;
+            this.buttonRequestGpsData.UseVisualStyleBackColor = true;
+            this.buttonRequestGpsData.Click += new System.EventHandler(this.buttonRequestGpsData_Click);
+            // 
             // tabTeletr
             // 
             this.tabTeletr.Controls.Add(this.listTeletr);
@@ -1391,7 +1725,7 @@ namespace CyroDor
             this.groupComSett.Location = new System.Drawing.Point(0, 25);
             this.groupComSett.Name = "groupComSett";
             this.groupComSett.Size = new System.Drawing.Size(784, 52);
-            this.groupComSett.TabIndex = 84;
+            this.groupComSett.TabIndex = 103;
             this.groupComSett.TabStop = false;
             this.groupComSett.Text = global::CyroDor.Properties.Resources.ComSett;
             // 
@@ -1407,14 +1741,14 @@ namespace CyroDor
             this.comboComPort.Location = new System.Drawing.Point(80, 18);
             this.comboComPort.Name = "comboComPort";
             this.comboComPort.Size = new System.Drawing.Size(150, 21);
-            this.comboComPort.TabIndex = 79;
+            this.comboComPort.TabIndex = 98;
             // 
             // buttonConn
             // 
             this.buttonConn.Location = new System.Drawing.Point(240, 17);
             this.buttonConn.Name = "buttonConn";
             this.buttonConn.Size = new System.Drawing.Size(100, 23);
-            this.buttonConn.TabIndex = 80;
+            this.buttonConn.TabIndex = 99;
             this.buttonConn.Text = global::CyroDor.Properties.Resources.Conn;
             this.buttonConn.UseVisualStyleBackColor = true;
             this.buttonConn.Click += new System.EventHandler(this.buttonConn_Click);
@@ -1425,7 +1759,7 @@ namespace CyroDor
             this.buttonDisconn.Location = new System.Drawing.Point(345, 17);
             this.buttonDisconn.Name = "buttonDisconn";
             this.buttonDisconn.Size = new System.Drawing.Size(100, 23);
-            this.buttonDisconn.TabIndex = 81;
+            this.buttonDisconn.TabIndex = 100;
             this.buttonDisconn.Text = global::CyroDor.Properties.Resources.Disconn;
             this.buttonDisconn.UseVisualStyleBackColor = true;
             this.buttonDisconn.Click += new System.EventHandler(this.buttonDisconn_Click);
@@ -1435,7 +1769,7 @@ namespace CyroDor
             this.buttonPing.Location = new System.Drawing.Point(450, 17);
             this.buttonPing.Name = "buttonPing";
             this.buttonPing.Size = new System.Drawing.Size(75, 23);
-            this.buttonPing.TabIndex = 82;
+            this.buttonPing.TabIndex = 101;
             this.buttonPing.Text = global::CyroDor.Properties.Resources.Ping;
             this.buttonPing.UseVisualStyleBackColor = true;
             this.buttonPing.Click += new System.EventHandler(this.buttonPing_Click);
@@ -1453,7 +1787,7 @@ namespace CyroDor
             this.textShortid.Name = "textShortid";
             this.textShortid.ReadOnly = true;
             this.textShortid.Size = new System.Drawing.Size(60, 20);
-            this.textShortid.TabIndex = 83;
+            this.textShortid.TabIndex = 102;
             // 
             // toolStrip
             // 
@@ -1464,7 +1798,7 @@ namespace CyroDor
             this.toolStrip.Location = new System.Drawing.Point(0, 0);
             this.toolStrip.Name = "toolStrip";
             this.toolStrip.Size = new System.Drawing.Size(784, 25);
-            this.toolStrip.TabIndex = 78;
+            this.toolStrip.TabIndex = 97;
             // 
             // toolOpen
             // 
@@ -1497,7 +1831,7 @@ namespace CyroDor
             this.statusStrip.Location = new System.Drawing.Point(0, 539);
             this.statusStrip.Name = "statusStrip";
             this.statusStrip.Size = new System.Drawing.Size(784, 22);
-            this.statusStrip.TabIndex = 85;
+            this.statusStrip.TabIndex = 104;
             // 
             // statusLabel
             // 
@@ -1532,6 +1866,12 @@ namespace CyroDor
             ((System.ComponentModel.ISupportInitialize)(this.gridService)).EndInit();
             this.tabTeletr.ResumeLayout(false);
             this.tabTeletr.PerformLayout();
+            this.groupSensors.ResumeLayout(false);
+            this.groupSensors.PerformLayout();
+            this.groupGps.ResumeLayout(false);
+            this.groupGps.PerformLayout();
+            this.tabOnline.ResumeLayout(false);
+            this.tabOnline.PerformLayout();
             this.panelConfig.ResumeLayout(false);
             this.panelConfig.PerformLayout();
             this.groupPop3.ResumeLayout(false);
@@ -1654,6 +1994,40 @@ namespace CyroDor
         internal System.Windows.Forms.Button buttonSetFrFile;
         internal System.Windows.Forms.Button buttonReadParam;
         internal System.Windows.Forms.Button buttonWrParam;
+        internal System.Windows.Forms.TabPage tabOnline;
+        internal System.Windows.Forms.GroupBox groupGps;
+        internal System.Windows.Forms.Label labelTime;
+        internal System.Windows.Forms.TextBox textTime;
+        internal System.Windows.Forms.Label labelLatitude;
+        internal System.Windows.Forms.TextBox textLatitude;
+        internal System.Windows.Forms.Label labelLongitude;
+        internal System.Windows.Forms.TextBox textLongitude;
+        internal System.Windows.Forms.Label labelSpeed;
+        internal System.Windows.Forms.TextBox textSpeed;
+        internal System.Windows.Forms.Label labelAltitude;
+        internal System.Windows.Forms.TextBox textAltitude;
+        internal System.Windows.Forms.Label labelDirection;
+        internal System.Windows.Forms.TextBox textDirection;
+        internal System.Windows.Forms.Label labelValid;
+        internal System.Windows.Forms.TextBox textValid;
+        internal System.Windows.Forms.GroupBox groupSensors;
+        internal System.Windows.Forms.Label labelSensor1;
+        internal System.Windows.Forms.TextBox textSensor1;
+        internal System.Windows.Forms.Label labelSensor2;
+        internal System.Windows.Forms.TextBox textSensor2;
+        internal System.Windows.Forms.Label labelSensor3;
+        internal System.Windows.Forms.TextBox textSensor3;
+        internal System.Windows.Forms.Label labelSensor4;
+        internal System.Windows.Forms.TextBox textSensor4;
+        internal System.Windows.Forms.Label labelSensor5;
+        internal System.Windows.Forms.TextBox textSensor5;
+        internal System.Windows.Forms.Label labelSensor6;
+        internal System.Windows.Forms.TextBox textSensor6;
+        internal System.Windows.Forms.Label labelSensor7;
+        internal System.Windows.Forms.TextBox textSensor7;
+        internal System.Windows.Forms.Label labelSensor8;
+        internal System.Windows.Forms.TextBox textSensor8;
+        internal System.Windows.Forms.Button buttonRequestGpsData;
         internal System.Windows.Forms.TabPage tabTeletr;
         internal System.Windows.Forms.ListView listTeletr;
         internal System.Windows.Forms.ColumnHeader columnTeletrShortid;

@@ -41,6 +41,8 @@ namespace CyroDor
         private readonly GsmOperatorSetting gsmOperatorSetting = new GsmOperatorSetting();
         // база данных, открывается кнопкой настройки БД
         internal DbDataManager dbManager;
+        // сообщение в БД с последним запросом GPS данных
+        private int srvPacketId = -1;
 
         public FormBase()
         {
@@ -122,9 +124,10 @@ namespace CyroDor
         }
 
         /// <summary>
-        /// Ставит в очередь запрос или команду, закодированную для текущего телетрека.
+        /// Ставит в очередь запрос или команду, закодированную для текущего телетрека;
+        /// false, если команда не прошла проверку.
         /// </summary>
-        private void SendCommand<T>(string name, T command, Func<T, string> encoder) where T : CommonDescription
+        private bool SendCommand<T>(string name, T command, Func<T, string> encoder) where T : CommonDescription
         {
             command.ShortID = textShortid.Text;
             command.MessageID = ++messageCounter;
@@ -136,9 +139,10 @@ namespace CyroDor
             catch (A1Exception ex)
             {
                 ShowMessage(ex.Message);
-                return;
+                return false;
             }
             SendPacket(name, packet);
+            return true;
         }
 
         internal void timerExchange_Tick(object sender, EventArgs e)
@@ -270,6 +274,10 @@ namespace CyroDor
             else if (answer is GprsEmailConfig)
             {
                 ShowGprsEmailConfig((GprsEmailConfig)answer);
+            }
+            else if (answer is DataGpsAnswer)
+            {
+                ShowDataGps((DataGpsAnswer)answer);
             }
         }
 
@@ -437,6 +445,69 @@ namespace CyroDor
             textPop3Server.Text = config.Pop3Server;
             textPop3Login.Text = config.Pop3Login;
             textPop3Password.Text = config.Pop3Password;
+        }
+
+        #endregion
+
+        #region Текущее состояние
+
+        private void buttonRequestGpsData_Click(object sender, EventArgs e)
+        {
+            DataGpsQuery query = new DataGpsQuery();
+            // последняя запись со всеми полями (биты 0..10)
+            query.LastRecords = 1;
+            query.WhatSend = 0x7FF;
+            if (!SendCommand(Resources.requestGpsData, query, EncodeA1.EncodeDataGpsQuery))
+            {
+                return;
+            }
+
+            // запрос записывается в БД, если она открыта и телетрек в ней зарегистрирован
+            int mobitelId;
+            srvPacketId = -1;
+            if (dbManager != null && dbManager.dictMobitelID.TryGetValue(textShortid.Text, out mobitelId))
+            {
+                query.MobitelID = mobitelId;
+                int messageId;
+                if (ShowDbStatus(dbManager.SaveA1MessagesForOnline(serialPort.PortName, (int)query.CommandID, mobitelId, query.MessageID, out messageId))
+                    && ShowDbStatus(dbManager.SaveDataGpsQuery(messageId, query)))
+                {
+                    srvPacketId = messageId;
+                }
+            }
+        }
+
+        private void ShowDataGps(DataGpsAnswer answer)
+        {
+            List<DataGps> records = answer.DataGpsList;
+            if (records.Count == 0)
+            {
+                return;
+            }
+            DataGps gps = records[records.Count - 1];
+            textTime.Text = Util.FromUnixTime(gps.Time).ToString("yyyy-MM-dd HH:mm:ss");
+            // координаты в 1/600000 градуса
+            textLatitude.Text = (gps.Latitude / 600000.0).ToString("0.000000");
+            textLongitude.Text = (gps.Longitude / 600000.0).ToString("0.000000");
+            textSpeed.Text = gps.Speed.ToString();
+            textAltitude.Text = gps.Altitude.ToString();
+            textDirection.Text = gps.Direction.ToString();
+            textValid.Text = gps.Valid.ToString();
+            textSensor1.Text = gps.Sensor1.ToString();
+            textSensor2.Text = gps.Sensor2.ToString();
+            textSensor3.Text = gps.Sensor3.ToString();
+            textSensor4.Text = gps.Sensor4.ToString();
+            textSensor5.Text = gps.Sensor5.ToString();
+            textSensor6.Text = gps.Sensor6.ToString();
+            textSensor7.Text = gps.Sensor7.ToString();
+            textSensor8.Text = gps.Sensor8.ToString();
+
+            // записи сохраняются в БД с идентификатором сообщения запроса (SrvPacketID)
+            int mobitelId;
+            if (srvPacketId > 0 && dbManager.dictMobitelID.TryGetValue(textShortid.Text, out mobitelId))
+            {
+                ShowDbStatus(dbManager.SaveDataGps(mobitelId, records, new string[] { Convert.ToString(srvPacketId) }));
+            }
         }
 
         #endregion
