@@ -538,7 +538,7 @@ namespace CyroDor
             idConfig.DevIdLong = Level4Converter.BytesToString(command, 4, 16);
             idConfig.ModuleIdGps = Level4Converter.BytesToString(command, 20, 4);
             idConfig.ModuleIdGsm = Level4Converter.BytesToString(command, 24, 4);
-            // Bytes 28..31 are skipped between ModuleIdGsm and ModuleIdRf.
+            idConfig.ModuleIdMm = Level4Converter.BytesToString(command, 28, 4);
             idConfig.ModuleIdRf = Level4Converter.BytesToString(command, 32, 4);
             idConfig.ModuleIdSs = Level4Converter.BytesToString(command, 36, 4);
             idConfig.VerProtocolLong = Level4Converter.BytesToString(command, 40, 16);

@@ -150,6 +150,13 @@ namespace CyroDor
             this.labelSensor8 = new System.Windows.Forms.Label();
             this.textSensor8 = new System.Windows.Forms.TextBox();
             this.buttonRequestGpsData = new System.Windows.Forms.Button();
+            this.tabTxtComm = new System.Windows.Forms.TabPage();
+            this.groupTextCmd = new System.Windows.Forms.GroupBox();
+            this.labelTxtReque = new System.Windows.Forms.Label();
+            this.textTextCmd = new System.Windows.Forms.TextBox();
+            this.buttonRunTextCommand = new System.Windows.Forms.Button();
+            this.labelTherecomm = new System.Windows.Forms.Label();
+            this.textTherecomm = new System.Windows.Forms.TextBox();
             this.tabTeletr = new System.Windows.Forms.TabPage();
             this.listTeletr = new System.Windows.Forms.ListView();
             this.columnTeletrShortid = new System.Windows.Forms.ColumnHeader();
@@ -228,6 +235,8 @@ namespace CyroDor
             this.tabOnline.SuspendLayout();
             this.groupGps.SuspendLayout();
             this.groupSensors.SuspendLayout();
+            this.tabTxtComm.SuspendLayout();
+            this.groupTextCmd.SuspendLayout();
             this.tabTeletr.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridService)).BeginInit();
             this.tabInterfaceSett.SuspendLayout();
@@ -241,6 +250,7 @@ namespace CyroDor
             // 
             this.tabMain.Controls.Add(this.tabTeltrConf);
             this.tabMain.Controls.Add(this.tabOnline);
+            this.tabMain.Controls.Add(this.tabTxtComm);
             this.tabMain.Controls.Add(this.tabTeletr);
             this.tabMain.Controls.Add(this.tabInterfaceSett);
             this.tabMain.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -248,7 +258,7 @@ namespace CyroDor
             this.tabMain.Name = "tabMain";
             this.tabMain.SelectedIndex = 0;
             this.tabMain.Size = new System.Drawing.Size(784, 430);
-            this.tabMain.TabIndex = 96;
+            this.tabMain.TabIndex = 101;
             // 
             // tabTeltrConf
             // 
@@ -1347,6 +1357,72 @@ namespace CyroDor
             this.buttonRequestGpsData.UseVisualStyleBackColor = true;
             this.buttonRequestGpsData.Click += new System.EventHandler(this.buttonRequestGpsData_Click);
             // 
+            // tabTxtComm
+            // 
+            this.tabTxtComm.Controls.Add(this.groupTextCmd);
+            this.tabTxtComm.Controls.Add(this.labelTherecomm);
+            this.tabTxtComm.Controls.Add(this.textTherecomm);
+            this.tabTxtComm.Location = new System.Drawing.Point(4, 22);
+            this.tabTxtComm.Name = "tabTxtComm";
+            this.tabTxtComm.Padding = new System.Windows.Forms.Padding(3);
+            this.tabTxtComm.Size = new System.Drawing.Size(768, 400);
+            this.tabTxtComm.TabIndex = 100;
+            this.tabTxtComm.Text = global::CyroDor.Properties.Resources.TxtComm;
+            this.tabTxtComm.UseVisualStyleBackColor = true;
+            // 
+            // groupTextCmd
+            // 
+            this.groupTextCmd.Controls.Add(this.labelTxtReque);
+            this.groupTextCmd.Controls.Add(this.textTextCmd);
+            this.groupTextCmd.Controls.Add(this.buttonRunTextCommand);
+            this.groupTextCmd.Location = new System.Drawing.Point(10, 10);
+            this.groupTextCmd.Name = "groupTextCmd";
+            this.groupTextCmd.Size = new System.Drawing.Size(750, 52);
+            this.groupTextCmd.TabIndex = 98;
+            this.groupTextCmd.TabStop = false;
+            this.groupTextCmd.Text = global::CyroDor.Properties.Resources.TextCmd;
+            // 
+            // labelTxtReque
+            // 
+            this.labelTxtReque.AutoSize = true;
+            this.labelTxtReque.Location = new System.Drawing.Point(10, 22);
+            this.labelTxtReque.Name = "labelTxtReque";
+            this.labelTxtReque.Text = global::CyroDor.Properties.Resources.TxtReque;
+            // 
+            // textTextCmd
+            // 
+            this.textTextCmd.Location = new System.Drawing.Point(90, 19);
+            this.textTextCmd.Name = "textTextCmd";
+            this.textTextCmd.Size = new System.Drawing.Size(300, 20);
+            this.textTextCmd.TabIndex = 96;
+            // 
+            // buttonRunTextCommand
+            // 
+            this.buttonRunTextCommand.Location = new System.Drawing.Point(400, 17);
+            this.buttonRunTextCommand.Name = "buttonRunTextCommand";
+            this.buttonRunTextCommand.Size = new System.Drawing.Size(200, 23);
+            this.buttonRunTextCommand.TabIndex = 97;
+            this.buttonRunTextCommand.Text = global::CyroDor.Properties.Resources.runTextCommand;
+            this.buttonRunTextCommand.UseVisualStyleBackColor = true;
+            this.buttonRunTextCommand.Click += new System.EventHandler(this.buttonRunTextCommand_Click);
+            // 
+            // labelTherecomm
+            // 
+            this.labelTherecomm.AutoSize = true;
+            this.labelTherecomm.Location = new System.Drawing.Point(10, 70);
+            this.labelTherecomm.Name = "labelTherecomm";
+            this.labelTherecomm.Text = global::CyroDor.Properties.Resources.Therecomm;
+            // 
+            // textTherecomm
+            // 
+            this.textTherecomm.Location = new System.Drawing.Point(10, 88);
+            this.textTherecomm.Multiline = true;
+            this.textTherecomm.Name = "textTherecomm";
+            this.textTherecomm.ReadOnly = true;
+            this.textTherecomm.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.textTherecomm.Size = new System.Drawing.Size(750, 300);
+            this.textTherecomm.TabIndex = 99;
+            // 
             // tabTeletr
             // 
             this.tabTeletr.Controls.Add(this.listTeletr);
@@ -1725,7 +1801,7 @@ namespace CyroDor
             this.groupComSett.Location = new System.Drawing.Point(0, 25);
             this.groupComSett.Name = "groupComSett";
             this.groupComSett.Size = new System.Drawing.Size(784, 52);
-            this.groupComSett.TabIndex = 103;
+            this.groupComSett.TabIndex = 108;
             this.groupComSett.TabStop = false;
             this.groupComSett.Text = global::CyroDor.Properties.Resources.ComSett;
             // 
@@ -1741,14 +1817,14 @@ namespace CyroDor
             this.comboComPort.Location = new System.Drawing.Point(80, 18);
             this.comboComPort.Name = "comboComPort";
             this.comboComPort.Size = new System.Drawing.Size(150, 21);
-            this.comboComPort.TabIndex = 98;
+            this.comboComPort.TabIndex = 103;
             // 
             // buttonConn
             // 
             this.buttonConn.Location = new System.Drawing.Point(240, 17);
             this.buttonConn.Name = "buttonConn";
             this.buttonConn.Size = new System.Drawing.Size(100, 23);
-            this.buttonConn.TabIndex = 99;
+            this.buttonConn.TabIndex = 104;
             this.buttonConn.Text = global::CyroDor.Properties.Resources.Conn;
             this.buttonConn.UseVisualStyleBackColor = true;
             this.buttonConn.Click += new System.EventHandler(this.buttonConn_Click);
@@ -1759,7 +1835,7 @@ namespace CyroDor
             this.buttonDisconn.Location = new System.Drawing.Point(345, 17);
             this.buttonDisconn.Name = "buttonDisconn";
             this.buttonDisconn.Size = new System.Drawing.Size(100, 23);
-            this.buttonDisconn.TabIndex = 100;
+            this.buttonDisconn.TabIndex = 105;
             this.buttonDisconn.Text = global::CyroDor.Properties.Resources.Disconn;
             this.buttonDisconn.UseVisualStyleBackColor = true;
             this.buttonDisconn.Click += new System.EventHandler(this.buttonDisconn_Click);
@@ -1769,7 +1845,7 @@ namespace CyroDor
             this.buttonPing.Location = new System.Drawing.Point(450, 17);
             this.buttonPing.Name = "buttonPing";
             this.buttonPing.Size = new System.Drawing.Size(75, 23);
-            this.buttonPing.TabIndex = 101;
+            this.buttonPing.TabIndex = 106;
             this.buttonPing.Text = global::CyroDor.Properties.Resources.Ping;
             this.buttonPing.UseVisualStyleBackColor = true;
             this.buttonPing.Click += new System.EventHandler(this.buttonPing_Click);
@@ -1787,7 +1863,7 @@ namespace CyroDor
             this.textShortid.Name = "textShortid";
             this.textShortid.ReadOnly = true;
             this.textShortid.Size = new System.Drawing.Size(60, 20);
-            this.textShortid.TabIndex = 102;
+            this.textShortid.TabIndex = 107;
             // 
             // toolStrip
             // 
@@ -1798,7 +1874,7 @@ namespace CyroDor
             this.toolStrip.Location = new System.Drawing.Point(0, 0);
             this.toolStrip.Name = "toolStrip";
             this.toolStrip.Size = new System.Drawing.Size(784, 25);
-            this.toolStrip.TabIndex = 97;
+            this.toolStrip.TabIndex = 102;
             // 
             // toolOpen
             // 
@@ -1831,7 +1907,7 @@ namespace CyroDor
             this.statusStrip.Location = new System.Drawing.Point(0, 539);
             this.statusStrip.Name = "statusStrip";
             this.statusStrip.Size = new System.Drawing.Size(784, 22);
-            this.statusStrip.TabIndex = 104;
+            this.statusStrip.TabIndex = 109;
             // 
             // statusLabel
             // 
@@ -1866,6 +1942,10 @@ namespace CyroDor
             ((System.ComponentModel.ISupportInitialize)(this.gridService)).EndInit();
             this.tabTeletr.ResumeLayout(false);
             this.tabTeletr.PerformLayout();
+            this.groupTextCmd.ResumeLayout(false);
+            this.groupTextCmd.PerformLayout();
+            this.tabTxtComm.ResumeLayout(false);
+            this.tabTxtComm.PerformLayout();
             this.groupSensors.ResumeLayout(false);
             this.groupSensors.PerformLayout();
             this.groupGps.ResumeLayout(false);
@@ -2028,6 +2108,13 @@ namespace CyroDor
         internal System.Windows.Forms.Label labelSensor8;
         internal System.Windows.Forms.TextBox textSensor8;
         internal System.Windows.Forms.Button buttonRequestGpsData;
+        internal System.Windows.Forms.TabPage tabTxtComm;
+        internal System.Windows.Forms.GroupBox groupTextCmd;
+        internal System.Windows.Forms.Label labelTxtReque;
+        internal System.Windows.Forms.TextBox textTextCmd;
+        internal System.Windows.Forms.Button buttonRunTextCommand;
+        internal System.Windows.Forms.Label labelTherecomm;
+        internal System.Windows.Forms.TextBox textTherecomm;
         internal System.Windows.Forms.TabPage tabTeletr;
         internal System.Windows.Forms.ListView listTeletr;
         internal System.Windows.Forms.ColumnHeader columnTeletrShortid;

@@ -1,8 +1,11 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.IO.Ports;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using CyroDor.DAL;
@@ -43,6 +46,22 @@ namespace CyroDor
         internal DbDataManager dbManager;
         // сообщение в БД с последним запросом GPS данных
         private int srvPacketId = -1;
+        // запросы текстовых команд: код команды - кодирование запроса
+        private readonly Dictionary<int, Func<SimpleQuery, string>> queryEncoders = new Dictionary<int, Func<SimpleQuery, string>>
+        {
+            { (int)CommandDescriptor.SMSConfigQuery, EncodeA1.EncodeSmsAddrConfigQuery },
+            { (int)CommandDescriptor.PhoneConfigQuery, EncodeA1.EncodePhoneNumberConfigQuery },
+            { (int)CommandDescriptor.EventConfigQuery, EncodeA1.EncodeEventConfigQuery },
+            { (int)CommandDescriptor.UniqueConfigQuery, EncodeA1.EncodeUniqueConfigQuery },
+            { (int)CommandDescriptor.IdConfigQuery, EncodeA1.EncodeIdConfigQuery },
+            { (int)CommandDescriptor.GprsBaseConfigQuery, EncodeA1.EncodeGprsBaseConfigQuery },
+            { (int)CommandDescriptor.GprsEmailConfigQuery, EncodeA1.EncodeGprsEmailConfigQuery },
+            { (int)CommandDescriptor.GprsSocketConfigQuery, EncodeA1.EncodeGprsSocketConfigQuery },
+            { (int)CommandDescriptor.GprsFtpConfigQuery, EncodeA1.EncodeGprsFtpConfigQuery },
+            { (int)CommandDescriptor.GprsProviderConfigQuery, EncodeA1.EncodeGprsProviderConfigQuery }
+        };
+        // пакет текстовой команды, ответ на который выводится в журнал
+        private TxPacket textCommandPacket;
 
         public FormBase()
         {
@@ -56,6 +75,14 @@ namespace CyroDor
             gsmOperatorSetting.LoadDictionary();
             FillOperators();
             ShowDbSettings();
+
+            Dictionary<int, string> commands = new Dictionary<int, string>();
+            foreach (int code in queryEncoders.Keys)
+            {
+                commands.Add(code, ((CommandDescriptor)code).ToString());
+            }
+            commands.Add((int)CommandDescriptor.DataGpsQuery, CommandDescriptor.DataGpsQuery.ToString());
+            SrvCommands.CommandDescriptor.Init(commands);
         }
 
         #region COM порт
@@ -174,8 +201,12 @@ namespace CyroDor
                 {
                     return;
                 }
-                txCurrent = null;
                 ShowMessage(Resources.timeoutWaidRequestOnCmd.Replace("%C%", txCurrentName));
+                if (txCurrent != null && txCurrent == textCommandPacket)
+                {
+                    Log(statusLabel.Text);
+                }
+                txCurrent = null;
             }
 
             if (txQueue.Count > 0)
@@ -247,7 +278,15 @@ namespace CyroDor
             else if (id != textShortid.Text)
             {
                 ShowMessage(Resources.unknownID.Replace("%ID%", id));
+                if (txCurrent != null && txCurrent == textCommandPacket)
+                {
+                    Log(statusLabel.Text);
+                }
                 return;
+            }
+            if (txCurrent != null && txCurrent == textCommandPacket)
+            {
+                Log(FormatProperties(answer));
             }
             txCurrent = null;
             ShowMessage("");
@@ -508,6 +547,93 @@ namespace CyroDor
             {
                 ShowDbStatus(dbManager.SaveDataGps(mobitelId, records, new string[] { Convert.ToString(srvPacketId) }));
             }
+        }
+
+        #endregion
+
+        #region Текстовые команды
+
+        private void buttonRunTextCommand_Click(object sender, EventArgs e)
+        {
+            string text = textTextCmd.Text.Trim();
+            int code;
+            if (text == Resources.requestEvents)
+            {
+                code = (int)CommandDescriptor.EventConfigQuery;
+            }
+            else if (text == Resources.requestGprsSetting)
+            {
+                code = (int)CommandDescriptor.GprsBaseConfigQuery;
+            }
+            else if (text == Resources.requestPhonesSetting)
+            {
+                code = (int)CommandDescriptor.PhoneConfigQuery;
+            }
+            else if (text == Resources.requestServerSetting)
+            {
+                code = (int)CommandDescriptor.GprsEmailConfigQuery;
+            }
+            else if (text == Resources.requestGpsData)
+            {
+                code = (int)CommandDescriptor.DataGpsQuery;
+            }
+            else if (!int.TryParse(text, out code) || !SrvCommands.CommandDescriptor.IsCommandExist(code))
+            {
+                Log(Resources.unknownCommand.Replace("%C%", text));
+                return;
+            }
+            if (!serialPort.IsOpen)
+            {
+                Log(Resources.waitRequestOnCommand);
+                return;
+            }
+
+            int queued = txQueue.Count;
+            if (code == (int)CommandDescriptor.DataGpsQuery)
+            {
+                buttonRequestGpsData_Click(sender, e);
+            }
+            else
+            {
+                SendCommand(text, new SimpleQuery(), queryEncoders[code]);
+            }
+            if (txQueue.Count > queued)
+            {
+                textCommandPacket = txQueue.Last().Value;
+                Log(text + ": " + SrvCommands.CommandDescriptor.GetDescription(code));
+            }
+        }
+
+        private void Log(string text)
+        {
+            textTherecomm.AppendText(text + Environment.NewLine);
+        }
+
+        /// <summary>
+        /// Значения свойств ответа телетрека, кроме общих свойств пакета.
+        /// </summary>
+        private static string FormatProperties(object value)
+        {
+            List<string> values = new List<string>();
+            foreach (PropertyInfo property in value.GetType().GetProperties())
+            {
+                if (property.DeclaringType == typeof(CommonDescription))
+                {
+                    continue;
+                }
+                object propertyValue = property.GetValue(value, null);
+                if (propertyValue is IEnumerable && !(propertyValue is string))
+                {
+                    List<string> items = new List<string>();
+                    foreach (object item in (IEnumerable)propertyValue)
+                    {
+                        items.Add(item is DataGps ? "{ " + FormatProperties(item) + " }" : Convert.ToString(item));
+                    }
+                    propertyValue = string.Join(", ", items);
+                }
+                values.Add(property.Name + " = " + propertyValue);
+            }
+            return string.Join("; ", values);
         }
 
         #endregion
