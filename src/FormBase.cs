@@ -214,11 +214,7 @@ namespace CyroDor
                 KeyValuePair<string, TxPacket> next = txQueue.Dequeue();
                 txCurrentName = next.Key;
                 txCurrent = next.Value;
-                byte[] bytes = new byte[txCurrent.txString.Length];
-                for (int i = 0; i < bytes.Length; i++)
-                {
-                    bytes[i] = (byte)txCurrent.txString[i];
-                }
+                byte[] bytes = CodeDecodeA1Levels.StringToByteArray(txCurrent.txString);
                 serialPort.Write(bytes, 0, bytes.Length);
             }
         }

@@ -12,7 +12,7 @@ namespace CyroDor.Tests
     {
         public static byte[] Answer(string encoded, CommandDescriptor answerId, byte[] payload = null)
         {
-            byte[] packet = encoded.Select(c => (byte)c).ToArray();
+            byte[] packet = CodeDecodeA1Levels.StringToByteArray(encoded);
             PacketBlock block = CodeDecodeA1Levels.ConvertSymbolToPacketBlock(packet);
             byte[] level3 = CodeDecodeA1Levels.ConverPacket6bitTo8bit(block).data;
             level3[0] = (byte)answerId;

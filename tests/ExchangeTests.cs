@@ -34,7 +34,7 @@ namespace CyroDor.Tests
             {
                 form.buttonPing.PerformClick();
                 form.timerExchange_Tick(null, null);
-                Assert.Equal(msg.PingStr, new string(pty.Read(160).Select(b => (char)b).ToArray()));
+                Assert.Equal(msg.PingStr, Util.GetStringFromByteArray(pty.Read(160)));
 
                 pty.Write(Device.PingAnswer("1EEE"));
                 System.Threading.Thread.Sleep(200);

@@ -18,7 +18,7 @@ namespace CyroDor.Tests
                 SettingsTests.Press(form.tabOnline, form.buttonRequestGpsData);
                 string query = form.txQueue.Single().Value.txString;
                 byte[] level3 = CodeDecodeA1Levels.ConverPacket6bitTo8bit(
-                    CodeDecodeA1Levels.ConvertSymbolToPacketBlock(query.Select(c => (byte)c).ToArray())).data;
+                    CodeDecodeA1Levels.ConvertSymbolToPacketBlock(CodeDecodeA1Levels.StringToByteArray(query))).data;
                 Assert.Equal((byte)CommandDescriptor.DataGpsQuery, level3[0]);
                 Assert.Equal(1u, Level4Converter.BytesToUInt(level3, 11));
                 Assert.Equal(0x7FFu, Level4Converter.BytesToUInt(level3, 27));

@@ -29,7 +29,7 @@ namespace CyroDor.Tests
         /// </summary>
         private static CommonDescription Decode(string packet)
         {
-            byte[] bytes = packet.Select(c => (byte)c).ToArray();
+            byte[] bytes = CodeDecodeA1Levels.StringToByteArray(packet);
             PacketBlock block = CodeDecodeA1Levels.ConvertSymbolToPacketBlock(bytes);
             Assert.Equal("1EEE", CodeDecodeA1Levels.GetA1IDTT(block));
             byte[] level3 = CodeDecodeA1Levels.ConverPacket6bitTo8bit(block).data;

@@ -19,7 +19,7 @@ namespace CyroDor.Tests
         private static string Sent(FormBase form, Pty pty)
         {
             form.timerExchange_Tick(null, null);
-            return new string(pty.Read(160).Select(b => (char)b).ToArray());
+            return Util.GetStringFromByteArray(pty.Read(160));
         }
 
         private static void Answer(FormBase form, Pty pty, byte[] answer)

@@ -1,56 +1,13 @@
-using System;
-
-using MySql.Data.MySqlClient;
-using System.Data;
-using CyroDor.DAL;
-
-
 namespace CyroDor.SrvDBCommand
 {
     /// <summary>
     /// Выборка настроек почтовых серверов телетрека по его MobitelID
     /// </summary>
-    internal class A1SelectConfigGprsEmail : SrvDbCommand
+    internal class A1SelectConfigGprsEmail : A1SelectConfigByMobitel
     {
-        #region поля
-        private string QUERY = DAL.QueryLayer.SelectFromConfigGprsEmail;
-
-        private DriverDb driverDb = new DriverDb();
-        #endregion
-
-        #region конструкторы
         public A1SelectConfigGprsEmail(string connectionString)
-            : base(connectionString)
+            : base(connectionString, DAL.QueryLayer.SelectFromConfigGprsEmail)
         {
-            driverDb.GetCommand = this.MyDbCommand;
-            driverDb.CommandType(System.Data.CommandType.Text);
-            driverDb.CommandText(QUERY);
-
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "MobitelId", driverDb.GettingInt32());
         }
-        #endregion
-
-        #region методы
-        public override void Init(params object[] initObjects)
-        {
-            if (initObjects == null)
-            {
-                throw new ArgumentNullException("object[] initObjects", string.Format("Srv_2. В метод {0} класса {1} не передан параметр {2}.", "Init", "A1SelectConfigGprsEmail", "object[] initObjects"));
-            }
-            if (initObjects.Length != 1)
-            {
-                throw new ArgumentException(string.Format("Srv_48. Команде {0} в метод Init передан параметр object[] initObjects длиной {1}, ожидалось принять массив длиной {2}.", "A1SelectConfigGprsEmail", initObjects.Length, 1), "object[] initObjects");
-            }
-
-            driverDb.CommandParametersValue(0, (int)initObjects[0]);
-        }
-
-        protected override object InternalExecuteReader()
-        {
-            driverDb.Command_Connect = this.Connection;
-            driverDb.ConnectionOpen();
-            return driverDb.CommandExecuteReader();
-        }
-        #endregion
     }
 }

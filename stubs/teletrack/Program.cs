@@ -186,15 +186,7 @@ static class Program
             level1[3 + i] = CodeDecodeA1Levels.ValueToSymbol((byte)shortId[i]);
         }
         Array.Copy(CodeDecodeA1Levels.Encode8BitTo6(level3), 0, level1, 8, 136);
-        int sum = 0;
-        for (int i = 0; i <= 136; i++)
-        {
-            if (i != 7)
-            {
-                sum += level1[i];
-            }
-        }
-        level1[7] = CodeDecodeA1Levels.ValueToSymbol((byte)((sum & 255) >> 2));
+        level1[7] = CodeDecodeA1Levels.ValueToSymbol(Util.CalculateLevel1CRC(level1, 0, 136));
 
         byte[] level0 = Enumerable.Repeat((byte)' ', 160).ToArray();
         level0[14] = (byte)'%';
