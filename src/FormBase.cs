@@ -202,7 +202,7 @@ namespace CyroDor
                     return;
                 }
                 ShowMessage(Resources.timeoutWaidRequestOnCmd.Replace("%C%", txCurrentName));
-                if (txCurrent != null && txCurrent == textCommandPacket)
+                if (TextCommandPending)
                 {
                     Log(statusLabel.Text);
                 }
@@ -274,13 +274,13 @@ namespace CyroDor
             else if (id != textShortid.Text)
             {
                 ShowMessage(Resources.unknownID.Replace("%ID%", id));
-                if (txCurrent != null && txCurrent == textCommandPacket)
+                if (TextCommandPending)
                 {
                     Log(statusLabel.Text);
                 }
                 return;
             }
-            if (txCurrent != null && txCurrent == textCommandPacket)
+            if (TextCommandPending)
             {
                 Log(FormatProperties(answer));
             }
@@ -598,6 +598,14 @@ namespace CyroDor
                 textCommandPacket = txQueue.Last().Value;
                 Log(text + ": " + SrvCommands.CommandDescriptor.GetDescription(code));
             }
+        }
+
+        /// <summary>
+        /// Ожидается ответ на текстовую команду.
+        /// </summary>
+        private bool TextCommandPending
+        {
+            get { return txCurrent != null && txCurrent == textCommandPacket; }
         }
 
         private void Log(string text)
