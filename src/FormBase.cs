@@ -72,6 +72,12 @@ namespace CyroDor
             {
                 gridEventMask.Rows.Add(i + 1, 0);
             }
+            // под Mono набранное число не всегда попадает в Value, поэтому оно переносится при вводе
+            foreach (NumericUpDown number in new[] { numberTimer1, numberTimer2, numberDistance1, numberDistance2,
+                numberMinSpeed, numberSpeedChange, numberCourseBend, numberMode, numberCommandTimeout })
+            {
+                number.TextChanged += number_TextChanged;
+            }
             gsmOperatorSetting.LoadDictionary();
             FillOperators();
             ShowDbSettings();
@@ -1082,6 +1088,19 @@ namespace CyroDor
         }
 
         #endregion
+
+        /// <summary>
+        /// Переносит в Value набранное число, если оно в пределах поля.
+        /// </summary>
+        private void number_TextChanged(object sender, EventArgs e)
+        {
+            NumericUpDown number = (NumericUpDown)sender;
+            decimal value;
+            if (decimal.TryParse(number.Text, out value) && value >= number.Minimum && value <= number.Maximum)
+            {
+                number.Value = value;
+            }
+        }
 
         private void ShowMessage(string text)
         {

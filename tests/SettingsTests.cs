@@ -89,7 +89,8 @@ namespace CyroDor.Tests
                 form.numberTimer2.Value = 65535;
                 form.numberDistance1.Value = 100;
                 form.numberDistance2.Value = 200;
-                form.numberMinSpeed.Value = 5;
+                // one key typed over the number the window set
+                form.numberMinSpeed.Controls.OfType<System.Windows.Forms.TextBox>().Single().Text = "5";
                 form.numberSpeedChange.Value = -5;
                 form.numberCourseBend.Value = 30;
                 form.gridEventMask.Rows[0].Cells[1].Value = 7;
