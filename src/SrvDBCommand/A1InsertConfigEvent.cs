@@ -11,26 +11,13 @@ namespace CyroDor.SrvDBCommand
     /// <summary>
     /// Запись настроек событий телетрека в таблицу ConfigEvent
     /// </summary>
-    internal class A1InsertConfigEvent : SrvDbCommand
+    internal class A1InsertConfigEvent : A1InsertConfig
     {
-        #region поля
-        private string QUERY = DAL.QueryLayer.InsertIntoConfigEvent;
-
-        private DriverDb driverDb = new DriverDb();
-        #endregion
-
         #region конструкторы
         public A1InsertConfigEvent(string connectionString)
-            : base(connectionString)
+            : base(connectionString, DAL.QueryLayer.InsertIntoConfigEvent)
         {
-            driverDb.GetCommand = this.MyDbCommand;
-            driverDb.CommandType(System.Data.CommandType.Text);
-            driverDb.CommandText(QUERY);
-
             // параметры добавляются в порядке запроса, Init задаёт значения по индексу
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Name", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Descr", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Message_ID", driverDb.GettingInt32());
             driverDb.CommandParametersAdd(driverDb.ParamPrefics + "tmr1Log", driverDb.GettingInt32());
             driverDb.CommandParametersAdd(driverDb.ParamPrefics + "tmr2Send", driverDb.GettingInt32());
             driverDb.CommandParametersAdd(driverDb.ParamPrefics + "tmr3Zone", driverDb.GettingInt32());
@@ -49,21 +36,9 @@ namespace CyroDor.SrvDBCommand
         #endregion
 
         #region методы
-        public override void Init(params object[] initObjects)
+        protected override int SetConfigValues(object configObject)
         {
-            if (initObjects == null)
-            {
-                throw new ArgumentNullException("object[] initObjects", string.Format("Srv_2. В метод {0} класса {1} не передан параметр {2}.", "Init", "A1InsertConfigEvent", "object[] initObjects"));
-            }
-            if (initObjects.Length != 3)
-            {
-                throw new ArgumentException(string.Format("Srv_48. Команде {0} в метод Init передан параметр object[] initObjects длиной {1}, ожидалось принять массив длиной {2}.", "A1InsertConfigEvent", initObjects.Length, 3), "object[] initObjects");
-            }
-
-            driverDb.CommandParametersValue(0, "");
-            driverDb.CommandParametersValue(1, "");
-            driverDb.CommandParametersValue(2, (int)initObjects[0]);
-            EventConfig config = (EventConfig)initObjects[2];
+            EventConfig config = (EventConfig)configObject;
             // соответствие полей то же, что при чтении в DbDataManager.GetConfigEvents
             driverDb.CommandParametersValue(3, (int)config.MinSpeed);
             driverDb.CommandParametersValue(4, (int)config.Timer1);
@@ -79,16 +54,7 @@ namespace CyroDor.SrvDBCommand
                 driverDb.CommandParametersValue(12 + i, (int)config.EventMask[i]);
             driverDb.CommandParametersValue(43, (int)config.SpeedChange);
             driverDb.CommandParametersValue(44, 0);
-            driverDb.CommandParametersValue(45, (int)initObjects[1]);
-        }
-
-        protected override ExecutionStatus InternalExecute()
-        {
-            driverDb.Command_Connect = this.Connection;
-            driverDb.ConnectionOpen();
-            driverDb.CommandExecuteNonQuery();
-
-            return ExecutionStatus.OK;
+            return 45;
         }
         #endregion
     }
