@@ -78,9 +78,7 @@ namespace CyroDor
             StringBuilder res = new StringBuilder();
             for (int i = 0; i < source.Length; i++)
             {
-                // Each byte is first mapped through the 6-bit table, so the result holds chars
-                // with codes 0..63, not the original text.
-                res.Append((char)SymbolToValue(source[i]));
+                res.Append((char)source[i]);
             }
             return res.ToString();
         }

@@ -48,7 +48,7 @@ namespace CyroDor
             }
             if (source.Length == 0)
             {
-                throw new ArgumentException("source", "Передан пустой массив байт source");
+                throw new ArgumentException("Передан пустой массив байт source", "source");
             }
             if (startIndex < 0 || startIndex >= source.Length)
             {
@@ -106,7 +106,7 @@ namespace CyroDor
             }
             if (source.Length == 0)
             {
-                throw new ArgumentException("source", "Передан пустой массив байт source");
+                throw new ArgumentException("Передан пустой массив байт source", "source");
             }
             if (startIndex < 0 || startIndex >= source.Length)
             {
@@ -116,7 +116,7 @@ namespace CyroDor
             Int32 upper = 0x00;
             Int32 lower = 0x00;
 
-            if ((startIndex + 2) < source.Length)
+            if ((startIndex + 3) < source.Length)
             {
                 upper = ToInt16(source, startIndex);
                 lower = ToInt16(source, startIndex + 2);
@@ -192,12 +192,12 @@ namespace CyroDor
             {
                 throw new ArgumentOutOfRangeException("startIndex", "Для параметра startIndex должны выполняться условия: (startIndex >= 0) && (startIndex < source.Length)");
             }
-            // The end index must be strictly less than Length, so the last byte of the array can
-            // never be read. Decoding stops at the first byte that maps to NUL.
+            // The field may end at the last byte of the array. Decoding stops at the first byte
+            // that maps to NUL.
             Int32 endIndex = startIndex + length;
-            if (length <= 0 || endIndex >= source.Length)
+            if (length <= 0 || endIndex > source.Length)
             {
-                throw new ArgumentOutOfRangeException("length", "Для параметра length должны выполняться условия: (length > 0) && (startIndex + length < source.Length)");
+                throw new ArgumentOutOfRangeException("length", "Для параметра length должны выполняться условия: (length > 0) && (startIndex + length <= source.Length)");
             }
             StringBuilder resultString = new StringBuilder();
             for (Int32 i = startIndex; i < endIndex; i++)
@@ -224,9 +224,9 @@ namespace CyroDor
             {
                 throw new ArgumentOutOfRangeException("maxLength", "Параметр maxLength должен быть больше нуля");
             }
-            // The result is value.Length bytes long, not maxLength. When the string is longer than
-            // maxLength, the bytes after maxLength stay zero.
-            byte[] result = new byte[value.Length];
+            // The result is maxLength bytes long: a longer string is cut, a shorter one is padded
+            // with zeros.
+            byte[] result = new byte[maxLength];
             for (int i = 0; i < Math.Min(value.Length, maxLength); i++)
             {
                 result[i] = Util.ConvertCharToAsciiWin1251(value[i]);
@@ -253,9 +253,9 @@ namespace CyroDor
                 throw new ArgumentOutOfRangeException("startIndex", "Для параметра startIndex должны выполняться условия: (startIndex >= 0) && (startIndex < source.Length)");
             }
             int endIndex = startIndex + length;
-            if (length <= 0 || endIndex >= source.Length)
+            if (length <= 0 || endIndex > source.Length)
             {
-                throw new ArgumentOutOfRangeException("length", "Для параметра length должны выполняться условия: (length > 0) && (startIndex + length < source.Length)");
+                throw new ArgumentOutOfRangeException("length", "Для параметра length должны выполняться условия: (length > 0) && (startIndex + length <= source.Length)");
             }
             string result = "";
             // Indices count nibbles, two per byte with the high nibble first. Byte range [2,4) is
@@ -344,13 +344,15 @@ namespace CyroDor
             }
             // Fits 2*maxLength nibbles, and 2 are kept for the terminators. So maxLength 6 holds
             // at most 10 digits, then ';', then 0x0F.
+            // Characters that have no code, such as spaces, dashes and brackets, take no slot.
             byte[] sourcePhoneNumber = new byte[maxLength];
             int i = 0;
+            int j = 0;
             int allNumber = (maxLength << 1) - 2;
-            while (i < phoneNumber.Length && i < allNumber)
+            while (j < phoneNumber.Length && i < allNumber)
             {
-                WriteTelNumberSymbol(phoneNumber[i], sourcePhoneNumber, i);
-                i++;
+                if (WriteTelNumberSymbol(phoneNumber[j++], sourcePhoneNumber, i))
+                    i++;
             }
             // завершающий символ массива без этого не возмодна постановка в очередь
             WriteTelNumberSymbol(';', sourcePhoneNumber, i);
@@ -366,9 +368,10 @@ namespace CyroDor
         /// <param name="symbol">Символ телефонного номера</param>
         /// <param name="result">Результирующий массив байт в который вставляется символ телефонного номера</param>
         /// <param name="index">Индекс массива в который нужно вставить преобразованный символ телефонного номера</param>
-        private static void WriteTelNumberSymbol(char symbol, byte[] result, int index)
+        /// <returns>false for a character that is not mapped: it is not written</returns>
+        private static bool WriteTelNumberSymbol(char symbol, byte[] result, int index)
         {
-            // Characters that are not mapped keep 0xFF and are skipped, leaving that nibble as 0.
+            // Characters that are not mapped keep 0xFF and are not written.
             byte chTemp = 0xFF;
             switch (symbol)
             {
@@ -421,6 +424,7 @@ namespace CyroDor
                 }
                 
             }
+            return chTemp < 0x10;
         }
 
         #endregion

@@ -141,7 +141,7 @@ namespace CyroDor.Tests
             SetThenAnswer(form =>
             {
                 form.textNumberSOS.Text = "79001112233";
-                form.textNumberDspt.Text = "79004445566";
+                form.textNumberDspt.Text = "(495)123-45";
                 form.textNumberAccept1.Text = "112";
                 form.textNumberAccept3.Text = "79007778899";
                 form.textName1.Text = "Иван";
@@ -149,7 +149,7 @@ namespace CyroDor.Tests
             }, form => Press(form.tabPhones, form.buttonSetPhones), CommandDescriptor.SRV_22, form =>
             {
                 Assert.Equal("79001112233", form.textNumberSOS.Text);
-                Assert.Equal("79004445566", form.textNumberDspt.Text);
+                Assert.Equal("49512345", form.textNumberDspt.Text);
                 Assert.Equal("112", form.textNumberAccept1.Text);
                 Assert.Equal("", form.textNumberAccept2.Text);
                 Assert.Equal("79007778899", form.textNumberAccept3.Text);

@@ -25,11 +25,9 @@ namespace CyroDor.Entity
             {
                 throw new ArgumentNullException("points", "Не передан параметр points (Список точек)");
             }
-            // The ArgumentException arguments are in (message, paramName) order, so "points"
-            // becomes the message.
             if (points.Length > 256)
             {
-                throw new ArgumentException("points", string.Format("A1_9. Длина значения атрибута {0} сущности {1} не может быть больше {2}.", "points(Список точек)", "Zone(Описание контрольной зоны)", 256));
+                throw new ArgumentException(string.Format("A1_9. Длина значения атрибута {0} сущности {1} не может быть больше {2}.", "points(Список точек)", "Zone(Описание контрольной зоны)", 256), "points");
             }
             if (points.Length < 3)
             {

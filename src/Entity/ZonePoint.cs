@@ -37,13 +37,9 @@ namespace CyroDor.Entity
             return obj != null && obj.GetType() == GetType() && Latitude == ((ZonePoint) obj).Latitude && Longitude == ((ZonePoint) obj).Longitude;
         }
 
-        /// <summary>
-        /// This returns the reference-based hash, so two equal points can have different hashes.
-        /// Keep points out of hash-keyed collections.
-        /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Latitude ^ Longitude;
         }
         #endregion
 
