@@ -400,9 +400,7 @@ namespace CyroDor
             execStatus = command.Execute();
             if (execStatus == ExecutionStatus.OK)
             {
-                // Unlike SaveInMessages, the new source id is not read back here. The message row
-                // is stored with source id 0.
-                sourceId = 0;
+                sourceId = ((A1InsertSource)command).NewSourceId;
                 //б) Сохраняем само сообщение, используя id источника, id телетрека,
                 //   время отправки сообщения и время получения сервером
                 ISrvDbCommand comm2 = _commandCache.GetDbCommand<A1InsertMessages>();
@@ -641,8 +639,7 @@ namespace CyroDor
 
         #region service settings
         /// <summary>
-        /// The ref values are left unchanged when no row exists. Unlike the other readers, this
-        /// method does not close the command connection afterwards.
+        /// The ref values are left unchanged when no row exists.
         /// </summary>
         internal ExecutionStatus LoadServiceSetting(ref string serviceIP, ref string servicePort, ref string serviceLogin, ref string servicePassword)
         {
@@ -671,6 +668,10 @@ namespace CyroDor
             catch
             {
                 status = ExecutionStatus.ERROR_DB;
+            }
+            finally
+            {
+                command.CloseConnection();
             }
             return status;
         }

@@ -56,8 +56,9 @@ namespace CyroDor.Tests
                 {
                     connection.Open();
                     var command = new MySqlCommand(
-                        "SELECT d.Latitude, d.Longitude, d.Valid, d.Sensor8, d.SrvPacketID, g.LastRecords FROM datagps d " +
-                        "JOIN gpsmasks g ON g.Message_ID = d.SrvPacketID WHERE d.Mobitel_ID = ?id", connection);
+                        "SELECT d.Latitude, d.Longitude, d.Valid, d.Sensor8, d.SrvPacketID, g.LastRecords, s.SourceText FROM datagps d " +
+                        "JOIN gpsmasks g ON g.Message_ID = d.SrvPacketID JOIN messages m ON m.Message_ID = d.SrvPacketID " +
+                        "JOIN sources s ON s.Source_ID = m.Source_ID WHERE d.Mobitel_ID = ?id", connection);
                     command.Parameters.AddWithValue("?id", mobitelId);
                     using (var reader = command.ExecuteReader())
                     {
@@ -68,6 +69,7 @@ namespace CyroDor.Tests
                         Assert.Equal(200, reader.GetInt32(3));
                         Assert.True(reader.GetInt64(4) > 0);
                         Assert.Equal(1, reader.GetInt32(5));
+                        Assert.NotEmpty(reader.GetString(6));
                         Assert.False(reader.Read());
                     }
                 }

@@ -52,8 +52,8 @@ namespace CyroDor.SrvDBCommand
         /// <param name="initObjects">MobitelID</param>
         override public void Init(params object[] initObjects)
         {
-            // The argument exceptions below are caught in this same method and shown, so callers
-            // never see them; the parameter then keeps its previous value.
+            // The argument exceptions below are shown and passed on to the caller, so the query
+            // does not run with the parameter of an earlier lookup.
             try
             {
                 // Проверка аргументов метода на правильность
@@ -76,6 +76,7 @@ namespace CyroDor.SrvDBCommand
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message + "\n" + ex.StackTrace);
+                throw;
             }
         }
 
