@@ -33,12 +33,13 @@ namespace CyroDor
 
         public void LoadDictionary()
         {
+            TextReader tr = null;
             try
             {
                 // A missing file leaves the dictionary as it is, without an error.
                 if (File.Exists(filename))
                 {
-                    TextReader tr = new StreamReader(filename);
+                    tr = new StreamReader(filename);
                     XmlSerializer xs = new XmlSerializer(typeof(GsmOperator));
                     XmlReaderSettings readerSettings = new XmlReaderSettings();
                     // DTDs are ignored and no resolver is set, so the file cannot load external
@@ -48,8 +49,6 @@ namespace CyroDor
                     XmlReader xr = XmlReader.Create(tr, readerSettings);
                     
                     GsmOperator ptr = (GsmOperator)xs.Deserialize(xr);
-                    // Closes the reader only on success. If deserialization throws, the reader
-                    // stays open.
                     tr.Close();
                     // The dictionary is cleared only after a successful parse. A duplicate or null
                     // AccessPointName then throws partway through the loop, leaving it partly
@@ -65,6 +64,12 @@ namespace CyroDor
             {
                 // Read errors are shown to the user and not rethrown.
                 MessageBox.Show(exc.Message, "error read file gsmOperators");
+            }
+            finally
+            {
+                // The file is closed also when deserialization throws.
+                if (tr != null)
+                    tr.Close();
             }
         }
         /// <summary>
