@@ -189,7 +189,7 @@ namespace CyroDor
             int j = 16; //позиция элемента массива, с которого начинаются все пакеты ТТ
             packetBlock.version[0] = SymbolToValue(source[j++]);
             packetBlock.version[1] = SymbolToValue(source[j++]);
-            packetBlock.lenght = SymbolToValue(source[j++]);
+            packetBlock.length = SymbolToValue(source[j++]);
             
             for (int i = 0; i < 4; i++)
             {
@@ -251,7 +251,7 @@ namespace CyroDor
         /// метод конвертирует блок данных PacketBlock в блок 
         /// данных DataBlock8bit   
         /// </summary>
-        public static DataBlock8bit ConverPacket6bitTo8bit(PacketBlock packBlock)
+        public static DataBlock8bit ConvertPacket6bitTo8bit(PacketBlock packBlock)
         {
             DataBlock8bit dataBlock = new DataBlock8bit();
             // 34 * 4 = 136Б -- колич-о байт в одном А1-пакете
@@ -294,23 +294,23 @@ namespace CyroDor
                 byte byte_1 = 0, byte_2 = 0,
                         byte_3 = 0, byte_4 = 0;
                 int t = 3 * i;
-                byte tmpSains = source[t], 
-                     tmpCosains = source[t + 1], 
-                     tmpSteering = source[t + 2];
-                byte_1 = (byte)(tmpSains >> 2);
-                byte_2 = (byte)(tmpCosains >> 2);
-                byte_3 = (byte)(tmpSteering >> 2);
+                byte firstByte = source[t], 
+                     secondByte = source[t + 1], 
+                     thirdByte = source[t + 2];
+                byte_1 = (byte)(firstByte >> 2);
+                byte_2 = (byte)(secondByte >> 2);
+                byte_3 = (byte)(thirdByte >> 2);
 
                 // The shift pair keeps only the low 2 bits of each byte and moves them to bit
                 // positions 0-1, 2-3 and 4-5 of the fourth value. Example: low bits 1, 2, 3 give 1
                 // + 8 + 48 = 57.
-                tmpSains <<= 6;
-                tmpSains >>= 6;
-                tmpCosains <<= 6;
-                tmpCosains >>= 4;
-                tmpSteering <<= 6;
-                tmpSteering >>= 2;
-                byte_4 = (byte)(tmpSains + tmpCosains + tmpSteering);
+                firstByte <<= 6;
+                firstByte >>= 6;
+                secondByte <<= 6;
+                secondByte >>= 4;
+                thirdByte <<= 6;
+                thirdByte >>= 2;
+                byte_4 = (byte)(firstByte + secondByte + thirdByte);
 
                 // 6-битные символы
                 result[i * 4] = ValueToSymbol(byte_1);
@@ -556,12 +556,12 @@ namespace CyroDor
 
         private static DataGpsAnswer GetDataGps(byte[] command)
         {
-            DataGpsAnswer dataGpsConfirm = new DataGpsAnswer();
+            DataGpsAnswer dataGpsAnswer = new DataGpsAnswer();
 
             // pos advances only for fields whose bit is set in WhatWrite, so record size depends
             // on the mask. With all bits 0..10 set, a record is 4+4+4+1+1+1+4+1+4+8+8 = 40 bytes.
             short pos = 0;
-            dataGpsConfirm.WhatWrite = Level4Converter.BytesToUShort(command, pos);
+            dataGpsAnswer.WhatWrite = Level4Converter.BytesToUShort(command, pos);
             pos += 2;
             // Record count comes from the packet. Nothing bounds pos against the data length, so a
             // count or mask that does not fit throws IndexOutOfRangeException.
@@ -571,53 +571,53 @@ namespace CyroDor
             for (int i = 0; i < num; i++)
             {
                 DataGps dataGps = new DataGps();
-                if (Util.IsBitSetInMask(dataGpsConfirm.WhatWrite, 0))
+                if (Util.IsBitSetInMask(dataGpsAnswer.WhatWrite, 0))
                 {
                     dataGps.Time = Level4Converter.BytesToInt(command, pos);
                     pos += 4;
                 }
-                if (Util.IsBitSetInMask(dataGpsConfirm.WhatWrite, 1))
+                if (Util.IsBitSetInMask(dataGpsAnswer.WhatWrite, 1))
                 {
                     // Coordinates are multiplied by 10 at this point.
                     dataGps.Latitude = Level4Converter.BytesToInt(command, pos) * 10;
                     pos += 4;
                 }
-                if (Util.IsBitSetInMask(dataGpsConfirm.WhatWrite, 2))
+                if (Util.IsBitSetInMask(dataGpsAnswer.WhatWrite, 2))
                 {
                     dataGps.Longitude = Level4Converter.BytesToInt(command, pos) * 10;
                     pos += 4;
                 }
-                if (Util.IsBitSetInMask(dataGpsConfirm.WhatWrite, 3))
+                if (Util.IsBitSetInMask(dataGpsAnswer.WhatWrite, 3))
                 {
                     dataGps.Altitude = command[pos];
                     pos += 1;
                 }
-                if (Util.IsBitSetInMask(dataGpsConfirm.WhatWrite, 4))
+                if (Util.IsBitSetInMask(dataGpsAnswer.WhatWrite, 4))
                 {
                     dataGps.Direction = command[pos];
                     pos += 1;
                 }
-                if (Util.IsBitSetInMask(dataGpsConfirm.WhatWrite, 5))
+                if (Util.IsBitSetInMask(dataGpsAnswer.WhatWrite, 5))
                 {
                     dataGps.Speed = command[pos];
                     pos += 1;
                 }
-                if (Util.IsBitSetInMask(dataGpsConfirm.WhatWrite, 6))
+                if (Util.IsBitSetInMask(dataGpsAnswer.WhatWrite, 6))
                 {
                     dataGps.LogID = Level4Converter.BytesToInt(command, pos);
                     pos += 4;
                 }
-                if (Util.IsBitSetInMask(dataGpsConfirm.WhatWrite, 7))
+                if (Util.IsBitSetInMask(dataGpsAnswer.WhatWrite, 7))
                 {
                     dataGps.Flags = command[pos];
                     pos += 1;
                 }
-                if (Util.IsBitSetInMask(dataGpsConfirm.WhatWrite, 8))
+                if (Util.IsBitSetInMask(dataGpsAnswer.WhatWrite, 8))
                 {
                     dataGps.Events = Level4Converter.BytesToUInt(command, pos);
                     pos += 4;
                 }
-                if (Util.IsBitSetInMask(dataGpsConfirm.WhatWrite, 9))
+                if (Util.IsBitSetInMask(dataGpsAnswer.WhatWrite, 9))
                 {
                     dataGps.Sensor1 = command[pos];
                     pos += 1;
@@ -636,7 +636,7 @@ namespace CyroDor
                     dataGps.Sensor8 = command[pos];
                     pos += 1;
                 }
-                if (Util.IsBitSetInMask(dataGpsConfirm.WhatWrite, 10))
+                if (Util.IsBitSetInMask(dataGpsAnswer.WhatWrite, 10))
                 {
                     dataGps.Counter1 = Level4Converter.BytesToUShort(command, pos);
                     pos += 2;
@@ -659,9 +659,9 @@ namespace CyroDor
 								 // 0, which makes the record invalid.
 								 dataGps.Valid = ((dataGps.Flags & 8) != 0);
 							 }
-                dataGpsConfirm.Add(dataGps);
+                dataGpsAnswer.Add(dataGps);
             }
-            return dataGpsConfirm;
+            return dataGpsAnswer;
         }
 
         private static GprsBaseConfig GetGprsBaseConfig(byte[] command)

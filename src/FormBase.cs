@@ -265,7 +265,7 @@ namespace CyroDor
                 }
                 id = CodeDecodeA1Levels.GetA1IDTT(packetBlock);
                 answer = CodeDecodeA1Levels.DecodeLevel3Message(
-                    CodeDecodeA1Levels.ConverPacket6bitTo8bit(packetBlock).data);
+                    CodeDecodeA1Levels.ConvertPacket6bitTo8bit(packetBlock).data);
             }
             catch (A1Exception)
             {

@@ -14,7 +14,7 @@ namespace CyroDor.Tests
         {
             byte[] packet = CodeDecodeA1Levels.StringToByteArray(encoded);
             PacketBlock block = CodeDecodeA1Levels.ConvertSymbolToPacketBlock(packet);
-            byte[] level3 = CodeDecodeA1Levels.ConverPacket6bitTo8bit(block).data;
+            byte[] level3 = CodeDecodeA1Levels.ConvertPacket6bitTo8bit(block).data;
             level3[0] = (byte)answerId;
             if (payload != null)
             {

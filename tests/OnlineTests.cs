@@ -17,7 +17,7 @@ namespace CyroDor.Tests
                 form.ReceiveBytes(Device.PingAnswer("1EEE"));
                 SettingsTests.Press(form.tabOnline, form.buttonRequestGpsData);
                 string query = form.txQueue.Single().Value.txString;
-                byte[] level3 = CodeDecodeA1Levels.ConverPacket6bitTo8bit(
+                byte[] level3 = CodeDecodeA1Levels.ConvertPacket6bitTo8bit(
                     CodeDecodeA1Levels.ConvertSymbolToPacketBlock(CodeDecodeA1Levels.StringToByteArray(query))).data;
                 Assert.Equal((byte)CommandDescriptor.DataGpsQuery, level3[0]);
                 Assert.Equal(1u, Level4Converter.BytesToUInt(level3, 11));

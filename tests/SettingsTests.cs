@@ -32,7 +32,7 @@ namespace CyroDor.Tests
             byte[] bytes = CodeDecodeA1Levels.StringToByteArray(packet);
             PacketBlock block = CodeDecodeA1Levels.ConvertSymbolToPacketBlock(bytes);
             Assert.Equal("1EEE", CodeDecodeA1Levels.GetA1IDTT(block));
-            byte[] level3 = CodeDecodeA1Levels.ConverPacket6bitTo8bit(block).data;
+            byte[] level3 = CodeDecodeA1Levels.ConvertPacket6bitTo8bit(block).data;
             var command = (CommandDescriptor)level3[0];
             CommandDescriptor answerId;
             level3[0] = (byte)(SetAnswers.TryGetValue(command, out answerId) ? answerId : CommandDescriptor.SRV_08);

@@ -50,19 +50,19 @@ namespace CyroDor.Error
         /// <summary>
         /// Длина Email превышает установленное размером поля значение.
         /// </summary>
-        public const string EMAIL_TO_BIG =
+        public const string EMAIL_TOO_BIG =
             "A1_8. Длина Email не может быть больше {0} символов.";
 
         /// <summary>
         /// Длина любого атрибута превышает установленное размером поля значение.
         /// </summary>
-        public const string ATTRIBUTE_TO_BIG =
+        public const string ATTRIBUTE_TOO_BIG =
             "A1_9. Длина значения атрибута {0} сущности {1} не может быть больше {2}.";
 
         /// <summary>
         /// Длина любого атрибута менее установленной минимум.
         /// </summary>
-        public const string ATTRIBUTE_TO_SMALL =
+        public const string ATTRIBUTE_TOO_SMALL =
             "A1_10. Длина значения атрибута {0} сущности {1} не может быть менее {2}.";
 
         /// <summary>
@@ -130,10 +130,9 @@ namespace CyroDor.Error
             "Srv_2. В метод {0} класса {1} не передан параметр {2}.";
 
         /// <summary>
-        /// The placeholders are the method name followed by the class name. The identifier is
-        /// spelled with a lowercase l, and it must be referenced exactly as written.
+        /// The placeholders are the method name followed by the class name.
         /// </summary>
-        public const string BUFFER_OVERFlOW =
+        public const string BUFFER_OVERFLOW =
             "Srv_3. Произошло переполнение буфера(метод {0} класса {1}).";
 
         #region Database errors

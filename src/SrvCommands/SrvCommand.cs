@@ -73,8 +73,8 @@ namespace CyroDor.SrvCommands
 
         #region методы
         /// <summary>
-        /// Runs InternalExecute and then FinallCommit. Any exception is shown in a message box and
-        /// swallowed, so callers never see failures. FinallCommit is skipped if InternalExecute
+        /// Runs InternalExecute and then FinalCommit. Any exception is shown in a message box and
+        /// swallowed, so callers never see failures. FinalCommit is skipped if InternalExecute
         /// throws.
         /// </summary>
         public void Execute()
@@ -82,7 +82,7 @@ namespace CyroDor.SrvCommands
             try
             {                 
                 InternalExecute();
-                FinallCommit();
+                FinalCommit();
                 
             }
             catch (Exception ex)
@@ -117,7 +117,7 @@ namespace CyroDor.SrvCommands
         /// <summary>
         /// An optional hook after a successful InternalExecute. It does nothing by default.
         /// </summary>
-        protected virtual void FinallCommit() 
+        protected virtual void FinalCommit() 
         {
             return;
         }

@@ -98,7 +98,7 @@ static class Program
             return null;
         }
         PacketBlock block = CodeDecodeA1Levels.ConvertSymbolToPacketBlock(packet);
-        byte[] level3 = CodeDecodeA1Levels.ConverPacket6bitTo8bit(block).data;
+        byte[] level3 = CodeDecodeA1Levels.ConvertPacket6bitTo8bit(block).data;
         var command = (CommandDescriptor)level3[0];
         CommandDescriptor answerId;
         if (!block.isCrcOk || !answers.TryGetValue(command, out answerId))

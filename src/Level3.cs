@@ -24,7 +24,7 @@ namespace CyroDor
         // контрольная сумма
         public byte crc;
         // длина пакета А1 вместе с контрольной суммой
-        public byte lenght;
+        public byte length;
         // TRUE - CRC верна, FALSE - ошибка
         public bool isCrcOk;
     }
