@@ -139,7 +139,7 @@ namespace CyroDor
             messageId = -1;
             // Commands 46, 49 and 8 are not logged. The result is OK with messageId left at -1, so
             // callers cannot tell "skipped" from "saved" by status alone.
-            if ((commandId != 46) && (commandId != 49) && (commandId != 8))
+            if ((commandId != (int)CommandDescriptor.SRV_46) && (commandId != (int)CommandDescriptor.DSP_49) && (commandId != (int)CommandDescriptor.SRV_08))
             {
                 //Сохранение сообщения в таблицу InMessages 
                 //a) Сначала сохраняем источник(телефон, IP-адрес) и получаем его id
@@ -156,15 +156,15 @@ namespace CyroDor
                 {
                     //б) Сохраняем само сообщение, используя id источника, id телетрека,
                     //   время отправки сообщения и время получения сервером
-                    ISrvDbCommand comm2 = _commandCache.GetDbCommand<A1InsertMessages>();
+                    ISrvDbCommand mobitelCommand = _commandCache.GetDbCommand<A1InsertMessages>();
                     // The time is recorded as Unix time in UTC. The last argument is 0 here and 1
                     // in SaveA1MessagesForOnline, which is what separates the two kinds of message
                     // rows.
-                    comm2.Init(Util.ToUnixTime(DateTime.UtcNow), commandId, sourceId, "", mobitelId, messageCounter, 0);
-                    execStatus = comm2.Execute();
+                    mobitelCommand.Init(Util.ToUnixTime(DateTime.UtcNow), commandId, sourceId, "", mobitelId, messageCounter, 0);
+                    execStatus = mobitelCommand.Execute();
                     if (execStatus == ExecutionStatus.OK)
                     {
-                        messageId = ((A1InsertMessages)comm2).NewMessageId;
+                        messageId = ((A1InsertMessages)mobitelCommand).NewMessageId;
                     }
                 }
             }
@@ -403,14 +403,14 @@ namespace CyroDor
                 sourceId = ((A1InsertSource)command).NewSourceId;
                 //б) Сохраняем само сообщение, используя id источника, id телетрека,
                 //   время отправки сообщения и время получения сервером
-                ISrvDbCommand comm2 = _commandCache.GetDbCommand<A1InsertMessages>();
+                ISrvDbCommand mobitelCommand = _commandCache.GetDbCommand<A1InsertMessages>();
                 // The trailing 1 marks this message as the online variant. See the 0 passed in
                 // SaveInMessages.
-                comm2.Init(Util.ToUnixTime(DateTime.UtcNow), commandId, sourceId, "", mobitelId, messageCounter, 1);
-                execStatus = comm2.Execute();
+                mobitelCommand.Init(Util.ToUnixTime(DateTime.UtcNow), commandId, sourceId, "", mobitelId, messageCounter, 1);
+                execStatus = mobitelCommand.Execute();
                 if (execStatus == ExecutionStatus.OK)
                 {
-                    messageId = ((A1InsertMessages)comm2).NewMessageId;
+                    messageId = ((A1InsertMessages)mobitelCommand).NewMessageId;
                 }
             }
             return execStatus;
@@ -425,36 +425,36 @@ namespace CyroDor
         {
             ExecutionStatus status = ExecutionStatus.OK;
 
-            ISrvDbCommand comm1 = _commandCache.GetDbCommand<InsertNewInterMobitelConfig>();
-            comm1.Init(short_id);
-            status = comm1.Execute();
+            ISrvDbCommand interConfigCommand = _commandCache.GetDbCommand<InsertNewInterMobitelConfig>();
+            interConfigCommand.Init(short_id);
+            status = interConfigCommand.Execute();
             if (status == ExecutionStatus.OK)
             {
-                int idMobitelConfig = ((InsertNewInterMobitelConfig)comm1).NewId;
+                int idMobitelConfig = ((InsertNewInterMobitelConfig)interConfigCommand).NewId;
 
-                ISrvDbCommand comm5 = _commandCache.GetDbCommand<InsertNewServiceSend>();
-                comm5.Init(name, description);
-                status = comm5.Execute();
+                ISrvDbCommand serviceSendCommand = _commandCache.GetDbCommand<InsertNewServiceSend>();
+                serviceSendCommand.Init(name, description);
+                status = serviceSendCommand.Execute();
                 if (status == ExecutionStatus.OK)
                 {
-                    int serviceId = ((InsertNewServiceSend)comm5).NewId;
+                    int serviceId = ((InsertNewServiceSend)serviceSendCommand).NewId;
 
-                    ISrvDbCommand comm2 = _commandCache.GetDbCommand<InsertNewMobitelId>();
-                    comm2.Init(idMobitelConfig, name, description, serviceId);
-                    status = comm2.Execute();
+                    ISrvDbCommand mobitelCommand = _commandCache.GetDbCommand<InsertNewMobitelId>();
+                    mobitelCommand.Init(idMobitelConfig, name, description, serviceId);
+                    status = mobitelCommand.Execute();
                     if (status == ExecutionStatus.OK)
                     {
-                        int mobitelId = ((InsertNewMobitelId)comm2).NewMobitelId;
+                        int mobitelId = ((InsertNewMobitelId)mobitelCommand).NewMobitelId;
 
                         int idEventConfig = 0;
                         int idPhoneNumberConfig = 0;
                         int idSmsConfig = 0;
                         int idGprsMainConfig = 0;
-                        int idGprsParamsConfig = 0;
+                        int idGprsEmailConfig = 0;
 
-                        ISrvDbCommand comm3 = _commandCache.GetDbCommand<InsertNewConfigEvent>();
-                        comm3.Init(name, description);
-                        status = comm3.Execute();
+                        ISrvDbCommand eventCommand = _commandCache.GetDbCommand<InsertNewConfigEvent>();
+                        eventCommand.Init(name, description);
+                        status = eventCommand.Execute();
 
                         // Returning early here leaves the rows already inserted in place. This
                         // method does not undo them.
@@ -462,50 +462,50 @@ namespace CyroDor
                         {
                             return status;
                         }
-                        idEventConfig = ((InsertNewConfigEvent)comm3).NewId;
+                        idEventConfig = ((InsertNewConfigEvent)eventCommand).NewId;
 
-                        ISrvDbCommand comm4 = _commandCache.GetDbCommand<InsertNewConfigPhone>();
-                        comm4.Init(name, description);
-                        status = comm4.Execute();
+                        ISrvDbCommand phoneCommand = _commandCache.GetDbCommand<InsertNewConfigPhone>();
+                        phoneCommand.Init(name, description);
+                        status = phoneCommand.Execute();
                         if (status != ExecutionStatus.OK)
                         {
                             return status;
                         }
-                        idPhoneNumberConfig = ((InsertNewConfigPhone)comm4).NewId;
+                        idPhoneNumberConfig = ((InsertNewConfigPhone)phoneCommand).NewId;
 
-                        ISrvDbCommand comm6 = _commandCache.GetDbCommand<InsertNewConfigSms>();
-                        comm6.Init(name, description);
-                        status = comm6.Execute();
+                        ISrvDbCommand smsCommand = _commandCache.GetDbCommand<InsertNewConfigSms>();
+                        smsCommand.Init(name, description);
+                        status = smsCommand.Execute();
                         if (status != ExecutionStatus.OK)
                         {
                             return status;
                         }
-                        idSmsConfig = ((InsertNewConfigSms)comm6).NewId;
+                        idSmsConfig = ((InsertNewConfigSms)smsCommand).NewId;
 
-                        ISrvDbCommand comm7 = _commandCache.GetDbCommand<InsertNewConfigGprsMain>();
-                        comm7.Init(name, description);
-                        status = comm7.Execute();
+                        ISrvDbCommand gprsMainCommand = _commandCache.GetDbCommand<InsertNewConfigGprsMain>();
+                        gprsMainCommand.Init(name, description);
+                        status = gprsMainCommand.Execute();
                         if (status != ExecutionStatus.OK)
                         {
                             return status;
                         }
-                        idGprsMainConfig = ((InsertNewConfigGprsMain)comm7).NewId;
+                        idGprsMainConfig = ((InsertNewConfigGprsMain)gprsMainCommand).NewId;
 
-                        ISrvDbCommand comm8 = _commandCache.GetDbCommand<InsertNewConfigGprsEmail>();
-                        comm8.Init(name, description);
-                        status = comm8.Execute();
+                        ISrvDbCommand gprsEmailCommand = _commandCache.GetDbCommand<InsertNewConfigGprsEmail>();
+                        gprsEmailCommand.Init(name, description);
+                        status = gprsEmailCommand.Execute();
                         if (status != ExecutionStatus.OK)
                         {
                             return status;
                         }
-                        idGprsParamsConfig = ((InsertNewConfigGprsEmail)comm8).NewId;
+                        idGprsEmailConfig = ((InsertNewConfigGprsEmail)gprsEmailCommand).NewId;
 
-                        ISrvDbCommand comm9 = _commandCache.GetDbCommand<InsertNewConfigMain>();
+                        ISrvDbCommand configMainCommand = _commandCache.GetDbCommand<InsertNewConfigMain>();
                         // The main config ties the new mobitel id to all five config ids created
                         // above. It must run last.
-                        comm9.Init("mobitel", "mca4", mobitelId, idEventConfig, idPhoneNumberConfig,
-                                    idSmsConfig, idGprsMainConfig, idGprsParamsConfig);
-                        status = comm9.Execute();
+                        configMainCommand.Init("mobitel", "mca4", mobitelId, idEventConfig, idPhoneNumberConfig,
+                                    idSmsConfig, idGprsMainConfig, idGprsEmailConfig);
+                        status = configMainCommand.Execute();
                     }
                 }
             }

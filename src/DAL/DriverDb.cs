@@ -596,7 +596,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Analise whether type of database.
         /// </summary>
-        public void AnalizeTypeDB()
+        public void AnalyzeTypeDB()
         {
             try
             {
@@ -7625,7 +7625,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Get prefix of parameters.
         /// </summary>
-        public String ParamPrefics
+        public String ParamPrefix
         {
             get
             {

@@ -668,7 +668,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Добавление в конец таблицы ConfigSms новой записи 
         /// </summary>
-        public static string InsertIntoConfigSms
+        public static string InsertNewConfigSms
         {
             get
             {
@@ -691,7 +691,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Добавление в конец таблицы ConfigGprsMain новой записи 
         /// </summary>
-        public static string InsertIntoConfiggprsmain
+        public static string InsertNewConfigGprsMain
         {
             get
             {
@@ -712,7 +712,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Добавление в конец таблицы ConfigGprsEmail новой записи 
         /// </summary>
-        public static string InsertIntoConfiggprsemail
+        public static string InsertNewConfigGprsEmail
         {
             get
             {
@@ -878,7 +878,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Выборка данных из таблицы TElNumbers
         /// </summary>
-        public static string SelectFromTelnumbers
+        public static string SelectMobitelTelNumber
         {
             get
             {
@@ -924,7 +924,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Добавление в конец таблицы ConfigSms данных
         /// </summary>
-        public static string InsertIntoConfigsms
+        public static string InsertIntoConfigSms
         {
             get
             {
@@ -990,7 +990,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Добавление в конец таблицы ConfigMain данных
         /// </summary>
-        public static string InsertIntoMobitelsValue
+        public static string InsertIntoConfigMainData
         {
             get
             {
@@ -1051,7 +1051,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Добавление в конец таблицы ConfigTel данных
         /// </summary>
-        public static string InsertIntoMobitels
+        public static string InsertIntoConfigTelData
         {
             get
             {

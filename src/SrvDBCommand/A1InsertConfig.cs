@@ -27,9 +27,9 @@ namespace CyroDor.SrvDBCommand
             driverDb.CommandType(System.Data.CommandType.Text);
             driverDb.CommandText(query);
 
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Name", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Descr", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Message_ID", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Name", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Descr", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Message_ID", driverDb.GettingInt32());
         }
         #endregion
 

@@ -18,20 +18,20 @@ namespace CyroDor.SrvDBCommand
             : base(connectionString, DAL.QueryLayer.InsertIntoConfigEvent)
         {
             // параметры добавляются в порядке запроса, Init задаёт значения по индексу
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "tmr1Log", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "tmr2Send", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "tmr3Zone", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "dist1Log", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "dist2Send", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "dist3Zone", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "gprsEmail", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "gprsFtp", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "gprsSocket", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "tmr1Log", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "tmr2Send", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "tmr3Zone", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "dist1Log", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "dist2Send", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "dist3Zone", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "gprsEmail", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "gprsFtp", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "gprsSocket", driverDb.GettingInt32());
             for (int i = 1; i < 32; i++)
-                driverDb.CommandParametersAdd(driverDb.ParamPrefics + "maskEvent" + Convert.ToString(i), driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "deltaTimeZone", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "maskSensor", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "MobitelId", driverDb.GettingInt32());
+                driverDb.CommandParametersAdd(driverDb.ParamPrefix + "maskEvent" + Convert.ToString(i), driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "deltaTimeZone", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "maskSensor", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "MobitelId", driverDb.GettingInt32());
         }
         #endregion
 

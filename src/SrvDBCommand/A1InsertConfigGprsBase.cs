@@ -17,15 +17,15 @@ namespace CyroDor.SrvDBCommand
         public A1InsertConfigGprsBase(string connectionString)
             : base(connectionString, DAL.QueryLayer.InsertIntoConfigGprsMain)
         {
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Mode", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Apnserv", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Apnun", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Apnpw", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Dnsserv1", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Dialn1", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Ispun", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Isppw", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "MobitelId", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Mode", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Apnserv", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Apnun", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Apnpw", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Dnsserv1", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Dialn1", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Ispun", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Isppw", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "MobitelId", driverDb.GettingInt32());
         }
         #endregion
 

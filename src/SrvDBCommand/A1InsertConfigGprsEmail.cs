@@ -17,13 +17,13 @@ namespace CyroDor.SrvDBCommand
         public A1InsertConfigGprsEmail(string connectionString)
             : base(connectionString, DAL.QueryLayer.InsertIntoConfigGprsEmail)
         {
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Smtpserv", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Smtpun", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Smtppw", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Pop3serv", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Pop3un", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Pop3pw", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "MobitelId", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Smtpserv", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Smtpun", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Smtppw", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Pop3serv", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Pop3un", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Pop3pw", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "MobitelId", driverDb.GettingInt32());
         }
         #endregion
 

@@ -31,12 +31,12 @@ namespace CyroDor.SrvDBCommand
                 driverDb.CommandType(CommandType.Text);
                 driverDb.CommandText(QUERY);
                 // Name and Descr are declared here but Init always sets them to empty strings.
-                driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Name", driverDb.GettingString());
-                driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Descr", driverDb.GettingString());
-                driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Message_ID", driverDb.GettingInt32());
-                driverDb.CommandParametersAdd(driverDb.ParamPrefics + "MobitelId", driverDb.GettingInt32());
-                driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Domain", driverDb.GettingString());
-                driverDb.CommandParametersAdd(driverDb.ParamPrefics + "InitString", driverDb.GettingString());
+                driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Name", driverDb.GettingString());
+                driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Descr", driverDb.GettingString());
+                driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Message_ID", driverDb.GettingInt32());
+                driverDb.CommandParametersAdd(driverDb.ParamPrefix + "MobitelId", driverDb.GettingInt32());
+                driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Domain", driverDb.GettingString());
+                driverDb.CommandParametersAdd(driverDb.ParamPrefix + "InitString", driverDb.GettingString());
             }
             catch (Exception e)
             {

@@ -15,14 +15,14 @@ namespace CyroDor.SrvDBCommand
     {
         #region конструкторы
         public A1InsertConfigPhone(string connectionString)
-            : base(connectionString, DAL.QueryLayer.InsertIntoMobitels)
+            : base(connectionString, DAL.QueryLayer.InsertIntoConfigTelData)
         {
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "telSOS", driverDb.GettingVarChar());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "telDspt", driverDb.GettingVarChar());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "telAccept1", driverDb.GettingVarChar());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "telAccept2", driverDb.GettingVarChar());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "telAccept3", driverDb.GettingVarChar());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "MobitelId", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "telSOS", driverDb.GettingVarChar());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "telDspt", driverDb.GettingVarChar());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "telAccept1", driverDb.GettingVarChar());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "telAccept2", driverDb.GettingVarChar());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "telAccept3", driverDb.GettingVarChar());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "MobitelId", driverDb.GettingInt32());
         }
         #endregion
 

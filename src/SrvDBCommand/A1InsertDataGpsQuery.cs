@@ -26,13 +26,13 @@ namespace CyroDor.SrvDBCommand
             driverDb.CommandType(System.Data.CommandType.Text);
             driverDb.CommandText(QUERY);
 
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Name", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Descr", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Mobitel_ID", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Message_ID", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "LastRecords", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "WhatSend", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "MaxSmsNum", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Name", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Descr", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Mobitel_ID", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Message_ID", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "LastRecords", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "WhatSend", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "MaxSmsNum", driverDb.GettingInt32());
         }
         #endregion
 

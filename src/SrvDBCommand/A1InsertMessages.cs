@@ -38,17 +38,17 @@ namespace CyroDor.SrvDBCommand
             driverDb.CommandType(System.Data.CommandType.Text);
             driverDb.CommandText(QUERY);
 
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Time1", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Time2", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "isNew", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Direction", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Command_ID", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Source_ID", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Address", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "DataFromService", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Mobitel_ID", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "crc", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "MessageCounter", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Time1", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Time2", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "isNew", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Direction", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Command_ID", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Source_ID", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Address", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "DataFromService", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Mobitel_ID", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "crc", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "MessageCounter", driverDb.GettingInt32());
         }
         #endregion
 

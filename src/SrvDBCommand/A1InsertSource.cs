@@ -38,8 +38,8 @@ namespace CyroDor.SrvDBCommand
             driverDb.CommandType(System.Data.CommandType.Text);
             driverDb.CommandText(QUERY);
 
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "SourceText", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "SourceError", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "SourceText", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "SourceError", driverDb.GettingString());
         }
         #endregion
 

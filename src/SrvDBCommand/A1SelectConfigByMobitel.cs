@@ -22,7 +22,7 @@ namespace CyroDor.SrvDBCommand
             driverDb.CommandType(System.Data.CommandType.Text);
             driverDb.CommandText(query);
 
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "MobitelId", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "MobitelId", driverDb.GettingInt32());
         }
         #endregion
 

@@ -26,7 +26,7 @@ namespace CyroDor.SrvDBCommand
             driverDb.GetCommand = MyDbCommand;
             driverDb.CommandType(CommandType.Text);
             driverDb.CommandText(QUERY);
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "ZoneId",
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "ZoneId",
               driverDb.GettingInt32());
         }
 

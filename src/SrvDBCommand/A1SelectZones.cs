@@ -18,7 +18,7 @@ namespace CyroDor.SrvDBCommand
             driverDb.CommandType(CommandType.Text);
             driverDb.CommandText(QUERY);
             // Index 0 is MessageId, the only parameter Init fills.
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "MessageId",
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "MessageId",
                 driverDb.GettingInt32());
         }
         override public void Init(params object[] initObjects)

@@ -19,9 +19,9 @@ namespace CyroDor.SrvDBCommand
             driverDb.CommandType(CommandType.Text);
             driverDb.CommandText(QUERY);
             // Parameter order matters: Init writes MessageId at index 0 and Time at index 1.
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "MessageId",
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "MessageId",
               driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Time",
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Time",
               driverDb.GettingDateTime());
         }
 

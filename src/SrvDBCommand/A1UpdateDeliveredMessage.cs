@@ -25,11 +25,11 @@ namespace CyroDor.SrvDBCommand
             driverDb.GetCommand = MyDbCommand;
             driverDb.CommandType(CommandType.Text);
             driverDb.CommandText(QUERY);
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics +"MessageId",
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix +"MessageId",
                driverDb.GettingInt32());
             // Time is index 1; if parameters are reordered here, Init writes the values into the
             // wrong slots.
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics+ "Time",
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix+ "Time",
                driverDb.GettingDateTime());
         }
 

@@ -18,7 +18,7 @@ namespace CyroDor.SrvDBCommand
             driverDb.CommandType(CommandType.Text);
             driverDb.CommandText(QUERY);
             // MessageId is the only parameter and sits at index 0.
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "MessageId",
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "MessageId",
               driverDb.GettingInt32());
         }
 

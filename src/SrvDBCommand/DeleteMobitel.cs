@@ -45,7 +45,7 @@ namespace CyroDor.SrvDBCommand
             // The configuration rows go first, so no settings are left pointing at a removed
             // device.
             driverDb.CommandText(DeleteInterMobConf);
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "MobitelID",
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "MobitelID",
                 driverDb.GettingInt32());
             driverDb.CommandParametersValue(0,mobitelId);
             driverDb.Command_Connect = Connection;

@@ -20,7 +20,7 @@ namespace CyroDor.SrvDBCommand
         {
             get { return phone; }
         }
-        string QUERY = DAL.QueryLayer.SelectFromTelnumbers;
+        string QUERY = DAL.QueryLayer.SelectMobitelTelNumber;
 
         DAL.DriverDb driverDb=new DAL.DriverDb();
         
@@ -37,7 +37,7 @@ namespace CyroDor.SrvDBCommand
                 driverDb.GetCommand = MyDbCommand;
                 driverDb.CommandType(System.Data.CommandType.Text);                
                 driverDb.CommandText(QUERY);
-                driverDb.CommandParametersAdd(driverDb.ParamPrefics + "MobitelId",
+                driverDb.CommandParametersAdd(driverDb.ParamPrefix + "MobitelId",
                    driverDb.GettingInt32());
             }
             catch (Exception ex)

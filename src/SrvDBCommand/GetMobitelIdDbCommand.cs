@@ -34,7 +34,7 @@ namespace CyroDor.SrvDBCommand
             driverDb.CommandType(CommandType.Text);
             driverDb.CommandText(QUERY);
             // The short device number is bound as a string at index 0.
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics+ "devIdShort",
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix+ "devIdShort",
                driverDb.GettingVarChar());
         }
 

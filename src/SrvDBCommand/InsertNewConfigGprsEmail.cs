@@ -6,7 +6,7 @@ namespace CyroDor.SrvDBCommand
     internal class InsertNewConfigGprsEmail : InsertNewNamedRow
     {
         public InsertNewConfigGprsEmail(string connectionString)
-            : base(connectionString, DAL.QueryLayer.InsertIntoConfiggprsemail)
+            : base(connectionString, DAL.QueryLayer.InsertNewConfigGprsEmail)
         {
         }
     }

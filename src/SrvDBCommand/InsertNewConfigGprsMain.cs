@@ -6,7 +6,7 @@ namespace CyroDor.SrvDBCommand
     internal class InsertNewConfigGprsMain : InsertNewNamedRow
     {
         public InsertNewConfigGprsMain(string connectionString)
-            : base(connectionString, DAL.QueryLayer.InsertIntoConfiggprsmain)
+            : base(connectionString, DAL.QueryLayer.InsertNewConfigGprsMain)
         {
         }
     }

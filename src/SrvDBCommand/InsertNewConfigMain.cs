@@ -26,20 +26,20 @@ namespace CyroDor.SrvDBCommand
             driverDb.CommandType(System.Data.CommandType.Text);
             driverDb.CommandText(QUERY);
 
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Name", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Descr", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Mobitel_ID", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "ConfigEvent_ID", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "ConfigTel_ID", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "ConfigSms_ID", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "ConfigGprsMain_ID", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "ConfigGprsEmail_ID", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "ConfigOther_ID", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "ConfigDriverMessage_ID", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "ConfigUnique_ID", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "ConfigZoneSet_ID", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "ConfigSensorSet_ID", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "ConfigGprsInit_ID", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Name", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Descr", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Mobitel_ID", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "ConfigEvent_ID", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "ConfigTel_ID", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "ConfigSms_ID", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "ConfigGprsMain_ID", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "ConfigGprsEmail_ID", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "ConfigOther_ID", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "ConfigDriverMessage_ID", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "ConfigUnique_ID", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "ConfigZoneSet_ID", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "ConfigSensorSet_ID", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "ConfigGprsInit_ID", driverDb.GettingInt32());
         }
         #endregion
 

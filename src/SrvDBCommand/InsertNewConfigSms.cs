@@ -6,7 +6,7 @@ namespace CyroDor.SrvDBCommand
     internal class InsertNewConfigSms : InsertNewNamedRow
     {
         public InsertNewConfigSms(string connectionString)
-            : base(connectionString, DAL.QueryLayer.InsertIntoConfigSms)
+            : base(connectionString, DAL.QueryLayer.InsertNewConfigSms)
         {
         }
     }

@@ -40,20 +40,20 @@ namespace CyroDor.SrvDBCommand
             driverDb.CommandText(QUERY);
 
             // параметры обоих запросов: вставка (0..11) и UpdateID (12)
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Name", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Descr", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "Message_ID", driverDb.GettingInt32());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "devIdShort", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "devIdLong", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "verProtocolShort", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "verProtocolLong", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "moduleIdGps", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "moduleIdGsm", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "moduleIdRf", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "moduleIdSs", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "moduleIdMm", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Name", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Descr", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "Message_ID", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "devIdShort", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "devIdLong", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "verProtocolShort", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "verProtocolLong", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "moduleIdGps", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "moduleIdGsm", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "moduleIdRf", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "moduleIdSs", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "moduleIdMm", driverDb.GettingString());
             // параметр второго запроса (UpdateID)
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "LastID", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "LastID", driverDb.GettingInt32());
         }
         #endregion
 

@@ -26,9 +26,9 @@ namespace CyroDor.SrvDBCommand
             driverDb.CommandType(System.Data.CommandType.Text);
             driverDb.CommandText(QUERY);
 
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "NewName", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "NewDescr", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "MobitelID", driverDb.GettingInt32());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "NewName", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "NewDescr", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "MobitelID", driverDb.GettingInt32());
         }
         #endregion
 

@@ -26,10 +26,10 @@ namespace CyroDor.SrvDBCommand
             driverDb.CommandType(System.Data.CommandType.Text);
             driverDb.CommandText(QUERY);
 
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "A1", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "A2", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "A3", driverDb.GettingString());
-            driverDb.CommandParametersAdd(driverDb.ParamPrefics + "A4", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "A1", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "A2", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "A3", driverDb.GettingString());
+            driverDb.CommandParametersAdd(driverDb.ParamPrefix + "A4", driverDb.GettingString());
         }
         #endregion
 

@@ -33,7 +33,7 @@ namespace CyroDor.TDBCommand
             }
 
             StringBuilder sb = new StringBuilder(SQL_QUERY);
-            sb.Append(GetRowsFowsRorInsert(rows));
+            sb.Append(GetRowsForInsert(rows));
 
             driverDb.GetCommand = MyDbCommand;
             driverDb.CommandType(System.Data.CommandType.Text);
@@ -50,7 +50,7 @@ namespace CyroDor.TDBCommand
         /// </summary>
         /// <param name="rows"></param>
         /// <returns></returns>
-        private string GetRowsFowsRorInsert(params string[] rows)
+        private string GetRowsForInsert(params string[] rows)
         {
             StringBuilder sb = new StringBuilder("");
             foreach (string s in rows)

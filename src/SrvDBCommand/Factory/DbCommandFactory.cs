@@ -9,9 +9,9 @@ namespace CyroDor.SrvDBCommand.Factory
         private readonly string _connectionString;
         private DbCommandFactory(){}
 
-        public DbCommandFactory(string сonnectionString)
+        public DbCommandFactory(string connectionString)
         {
-            _connectionString = сonnectionString;
+            _connectionString = connectionString;
         }
 
         public ISrvDbCommand GetDbCommand<T>() where T : SrvDbCommand
