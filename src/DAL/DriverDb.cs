@@ -3753,7 +3753,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// New sql parameter by name, value, index.
         /// </summary>
-        public void NewSqlParameter(String str, String typeName, int num)
+        public void NewSqlParameter(String parameterName, String value, int index)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -3763,7 +3763,7 @@ namespace CyroDor.DAL
                         // The second argument is used as the parameter's value; the index must be
                         // within the array from NewSqlParameterArray, otherwise
                         // IndexOutOfRangeException is wrapped and rethrown.
-                        parSql[num] = new MySqlParameter(str, typeName);  /// New mysql parameter.
+                        parSql[index] = new MySqlParameter(parameterName, value);  /// New mysql parameter.
                     }
                     catch (Exception ex)
                     {
@@ -3773,7 +3773,7 @@ namespace CyroDor.DAL
                 case DriverDb.MssqlUse:
                     try
                     {
-                        s_parSql[num] = new SqlParameter(str, typeName);/// New sql parameter.
+                        s_parSql[index] = new SqlParameter(parameterName, value);/// New sql parameter.
                     }
                     catch (Exception ex)
                     {
@@ -3787,14 +3787,14 @@ namespace CyroDor.DAL
         /// <summary>
         /// New sql parameter by name, value, index.
         /// </summary>
-        public void NewSqlParameter(String str, DateTime typeName, int num)
+        public void NewSqlParameter(String parameterName, DateTime value, int index)
         {
             switch (TypeDataBaseForUsing)
             {
                 case DriverDb.MySqlUse:
                     try
                     {
-                        parSql[num] = new MySqlParameter(str, typeName);  /// New mysql parameter.
+                        parSql[index] = new MySqlParameter(parameterName, value);  /// New mysql parameter.
                     }
                     catch (Exception ex)
                     {
@@ -3804,7 +3804,7 @@ namespace CyroDor.DAL
                 case DriverDb.MssqlUse:
                     try
                     {
-                        s_parSql[num] = new SqlParameter(str, typeName);/// New sql parameter.
+                        s_parSql[index] = new SqlParameter(parameterName, value);/// New sql parameter.
                     }
                     catch (Exception ex)
                     {
@@ -3818,14 +3818,14 @@ namespace CyroDor.DAL
         /// <summary>
         /// Get string value by name of field.
         /// </summary>
-        public string GetString(string str)
+        public string GetString(string columnName)
         {
             switch (TypeDataBaseForUsing)
             {
                 case DriverDb.MySqlUse:
                     if (data_reader != null)
                     {
-                        return data_reader.GetString(str);
+                        return data_reader.GetString(columnName);
                     }
                     else
                     {
@@ -3836,7 +3836,7 @@ namespace CyroDor.DAL
                     {
                         // SqlDataReader has no getters by name, so the name is first turned into
                         // an ordinal; MySqlDataReader accepts names directly.
-                        int pos = s_data_reader.GetOrdinal(str);
+                        int pos = s_data_reader.GetOrdinal(columnName);
                         return s_data_reader.GetString(pos);
                     }
                     else
@@ -3850,14 +3850,14 @@ namespace CyroDor.DAL
         /// <summary>
         /// Get Int32 value of current data.
         /// </summary>
-        public int GetInt32(string str)
+        public int GetInt32(string columnName)
         {
             switch (TypeDataBaseForUsing)
             {
                 case DriverDb.MySqlUse:
                     if (data_reader != null)
                     {
-                        return data_reader.GetInt32(str);
+                        return data_reader.GetInt32(columnName);
                     }
                     else
                     {
@@ -3866,7 +3866,7 @@ namespace CyroDor.DAL
                 case DriverDb.MssqlUse:
                     if (s_data_reader != null)
                     {
-                        int pos = s_data_reader.GetOrdinal(str);
+                        int pos = s_data_reader.GetOrdinal(columnName);
                         return s_data_reader.GetInt32(pos);
                     }
                     else
@@ -3931,14 +3931,14 @@ namespace CyroDor.DAL
         /// <summary>
         /// Get bool value by name of field.
         /// </summary>
-        public bool GetBit(string str)
+        public bool GetBit(string columnName)
         {
             switch (TypeDataBaseForUsing)
             {
                 case DriverDb.MySqlUse:
                     if (data_reader != null)
                     {
-                        return data_reader.GetBoolean(str);
+                        return data_reader.GetBoolean(columnName);
                     }
                     else
                     {
@@ -3947,7 +3947,7 @@ namespace CyroDor.DAL
                 case DriverDb.MssqlUse:
                     if (s_data_reader != null)
                     {
-                        int pos = s_data_reader.GetOrdinal(str);
+                        int pos = s_data_reader.GetOrdinal(columnName);
                         return s_data_reader.GetBoolean(pos);
                     }
                     else
@@ -3961,14 +3961,14 @@ namespace CyroDor.DAL
         /// <summary>
         /// Get double value by name of field.
         /// </summary>
-        public double GetDouble(string str)
+        public double GetDouble(string columnName)
         {
             switch (TypeDataBaseForUsing)
             {
                 case DriverDb.MySqlUse:
                     if (data_reader != null) // If data reader is not equal null.
                     {
-                        return data_reader.GetDouble(str);
+                        return data_reader.GetDouble(columnName);
                     }
                     else
                     {
@@ -3977,7 +3977,7 @@ namespace CyroDor.DAL
                 case DriverDb.MssqlUse:
                     if (s_data_reader != null) // If data reader is not equal null.
                     {
-                        int pos = s_data_reader.GetOrdinal(str);
+                        int pos = s_data_reader.GetOrdinal(columnName);
                         return s_data_reader.GetDouble(pos);
                     }
                     else
@@ -3991,14 +3991,14 @@ namespace CyroDor.DAL
         /// <summary>
         /// Get decimal value of field.
         /// </summary>
-        public decimal GetDecimal(string str)
+        public decimal GetDecimal(string columnName)
         {
             switch (TypeDataBaseForUsing)
             {
                 case DriverDb.MySqlUse:
                     if (data_reader != null) // If data reader is not equal null.
                     {
-                        return data_reader.GetDecimal(str);
+                        return data_reader.GetDecimal(columnName);
                     }
                     else
                     {
@@ -4007,7 +4007,7 @@ namespace CyroDor.DAL
                 case DriverDb.MssqlUse:
                     if (s_data_reader != null) // If data reader is not equal null.
                     {
-                        int pos = s_data_reader.GetOrdinal(str);
+                        int pos = s_data_reader.GetOrdinal(columnName);
                         return s_data_reader.GetDecimal(pos);
                     }
                     else
@@ -4162,14 +4162,14 @@ namespace CyroDor.DAL
         /// <summary>
         /// Set value to the sql parameter.
         /// </summary>
-        public void SetSqlParameterValue(DateTime tm, int num)
+        public void SetSqlParameterValue(DateTime value, int index)
         {
             switch (TypeDataBaseForUsing)
             {
                 case DriverDb.MySqlUse:
                     if (parSql != null) // if parameter SQL is not equal null get value.
                     {
-                        parSql[num].Value = tm; // added value.
+                        parSql[index].Value = value; // added value.
                     }
                     else
                     {
@@ -4179,7 +4179,7 @@ namespace CyroDor.DAL
                 case DriverDb.MssqlUse:
                     if (s_parSql != null) // if parameter SQL is not equal null get value.
                     {
-                        s_parSql[num].Value = tm;// added value.
+                        s_parSql[index].Value = value;// added value.
                     }
                     else
                     {
@@ -4193,14 +4193,14 @@ namespace CyroDor.DAL
         /// <summary>
         /// Set value to the sql parameter.
         /// </summary>
-        public void SetSqlParameterValue(string str, int num)
+        public void SetSqlParameterValue(string value, int index)
         {
             switch (TypeDataBaseForUsing)
             {
                 case DriverDb.MySqlUse:
                     if (parSql != null) // if parameter SQL is not equal null get value.
                     {
-                        parSql[num].Value = str; // added value.
+                        parSql[index].Value = value; // added value.
                     }
                     else
                     {
@@ -4210,7 +4210,7 @@ namespace CyroDor.DAL
                 case DriverDb.MssqlUse:
                     if (s_parSql != null) // if parameter SQL is not equal null get value.
                     {
-                        s_parSql[num].Value = str;// added value.
+                        s_parSql[index].Value = value;// added value.
                     }
                     else
                     {
@@ -4224,14 +4224,14 @@ namespace CyroDor.DAL
         /// <summary>
         /// Set value to the sql parameter.
         /// </summary>
-        public void SetSqlParameterValue(object p, int num)
+        public void SetSqlParameterValue(object value, int index)
         {
             switch (TypeDataBaseForUsing)
             {
                 case DriverDb.MySqlUse:
                     if (parSql != null) // if parameter SQL is not equal null get value.
                     {
-                        parSql[num].Value = p; // added value.
+                        parSql[index].Value = value; // added value.
                     }
                     else
                     {
@@ -4241,7 +4241,7 @@ namespace CyroDor.DAL
                 case DriverDb.MssqlUse:
                     if (s_parSql != null) // if parameter SQL is not equal null get value.
                     {
-                        s_parSql[num].Value = p;// added value.
+                        s_parSql[index].Value = value;// added value.
                     }
                     else
                     {
@@ -4331,14 +4331,14 @@ namespace CyroDor.DAL
         /// <summary>
         /// New sql parameter.
         /// </summary>
-        public void NewSqlParameter(String p, Double distance, int num)
+        public void NewSqlParameter(String parameterName, Double value, int index)
         {
             switch (TypeDataBaseForUsing)
             {
                 case DriverDb.MySqlUse:
                     try
                     {
-                        parSql[num] = new MySqlParameter(p, distance);  /// New mysql parameter.
+                        parSql[index] = new MySqlParameter(parameterName, value);  /// New mysql parameter.
                     }
                     catch (Exception ex)
                     {
@@ -4348,7 +4348,7 @@ namespace CyroDor.DAL
                 case DriverDb.MssqlUse:
                     try
                     {
-                        s_parSql[num] = new SqlParameter(p, distance);/// New sql parameter.
+                        s_parSql[index] = new SqlParameter(parameterName, value);/// New sql parameter.
                     }
                     catch (Exception ex)
                     {
@@ -4362,7 +4362,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// New sql parameter.
         /// </summary>
-        public void NewSqlParameter(String p, object mySqlDbType, int length, int num)
+        public void NewSqlParameter(String parameterName, object dbType, int length, int index)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -4371,7 +4371,7 @@ namespace CyroDor.DAL
                     {
                         // types must be the enum of the active provider: MySqlDbType here,
                         // SqlDbType in the other branch; anything else makes the cast throw.
-                        parSql[num] = new MySqlParameter(p, (MySqlDbType)mySqlDbType, length);  /// New mysql parameter.
+                        parSql[index] = new MySqlParameter(parameterName, (MySqlDbType)dbType, length);  /// New mysql parameter.
                     }
                     catch (Exception ex)
                     {
@@ -4381,7 +4381,7 @@ namespace CyroDor.DAL
                 case DriverDb.MssqlUse:
                     try
                     {
-                        s_parSql[num] = new SqlParameter(p, (SqlDbType)mySqlDbType, length);/// New sql parameter.
+                        s_parSql[index] = new SqlParameter(parameterName, (SqlDbType)dbType, length);/// New sql parameter.
                     }
                     catch (Exception ex)
                     {
@@ -4395,7 +4395,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Is current  DbNull?
         /// </summary>
-        public Boolean IsDbNull(int getOrdinal)
+        public Boolean IsDbNull(int ordinal)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -4404,13 +4404,13 @@ namespace CyroDor.DAL
                     {
                         throw new Exception("MY SQL Data Reader is not existing!");
                     }
-                    return data_reader.IsDBNull(getOrdinal);
+                    return data_reader.IsDBNull(ordinal);
                 case DriverDb.MssqlUse:
                     if (s_data_reader == null)
                     {
                         throw new Exception("MS SQL Data Reader is not existing!");
                     }
-                    return s_data_reader.IsDBNull(getOrdinal);
+                    return s_data_reader.IsDBNull(ordinal);
                 default:
                     throw new Exception("Not a valid database type");
             }
@@ -4418,7 +4418,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Get ordinal of valid column of datareader.
         /// </summary>
-        public int GetOrdinal(string valid)
+        public int GetOrdinal(string columnName)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -4427,13 +4427,13 @@ namespace CyroDor.DAL
                     {
                         throw new Exception("MY SQL Data Reader is not existing!");
                     }
-                    return data_reader.GetOrdinal(valid);
+                    return data_reader.GetOrdinal(columnName);
                 case DriverDb.MssqlUse:
                     if (s_data_reader == null)
                     {
                         throw new Exception("MS SQL Data Reader is not existing!");
                     }
-                    return s_data_reader.GetOrdinal(valid);
+                    return s_data_reader.GetOrdinal(columnName);
                 default:
                     throw new Exception("Not a valid database type");
             }
@@ -4441,7 +4441,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Get Int16 value by name of field.
         /// </summary>
-        public Int16 GetInt16(string valid)
+        public Int16 GetInt16(string columnName)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -4450,13 +4450,13 @@ namespace CyroDor.DAL
                     {
                         throw new Exception("MY SQL Data Reader is not existing!");
                     }
-                    return data_reader.GetInt16(valid);
+                    return data_reader.GetInt16(columnName);
                 case DriverDb.MssqlUse:
                     if (s_data_reader == null)
                     {
                         throw new Exception("MS SQL Data Reader is not existing!");
                     }
-                    int pos = s_data_reader.GetOrdinal(valid);
+                    int pos = s_data_reader.GetOrdinal(columnName);
                     return s_data_reader.GetInt16(pos);
                 default:
                     throw new Exception("Not a valid database type");
@@ -4488,7 +4488,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Get data time value.
         /// </summary>
-        public DateTime GetDateTime(string datagps)
+        public DateTime GetDateTime(string columnName)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -4497,13 +4497,13 @@ namespace CyroDor.DAL
                     {
                         throw new Exception("MY SQL Data Reader is not existing!");
                     }
-                    return data_reader.GetDateTime(datagps);
+                    return data_reader.GetDateTime(columnName);
                 case DriverDb.MssqlUse:
                     if (s_data_reader == null)
                     {
                         throw new Exception("MS SQL Data Reader is not existing!");
                     }
-                    int pos = s_data_reader.GetOrdinal(datagps);
+                    int pos = s_data_reader.GetOrdinal(columnName);
                     return s_data_reader.GetDateTime(pos);
 
                 default:
@@ -4513,7 +4513,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Get datatime from  column position.
         /// </summary>
-        public DateTime GetDateTime(int param)
+        public DateTime GetDateTime(int ordinal)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -4522,13 +4522,13 @@ namespace CyroDor.DAL
                     {
                         throw new Exception("MY SQL Data Reader is not existing!");
                     }
-                    return data_reader.GetDateTime(param);
+                    return data_reader.GetDateTime(ordinal);
                 case DriverDb.MssqlUse:
                     if (s_data_reader == null)
                     {
                         throw new Exception("MS SQL Data Reader is not existing!");
                     }
-                    return s_data_reader.GetDateTime(param);
+                    return s_data_reader.GetDateTime(ordinal);
                 default:
                     throw new Exception("Not a valid database type");
             }
@@ -4536,7 +4536,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Get float value by name of field.
         /// </summary>
-        public float GetFloat(string spd)
+        public float GetFloat(string columnName)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -4545,13 +4545,13 @@ namespace CyroDor.DAL
                     {
                         throw new Exception("MY SQL Data Reader is not existing!");
                     }
-                    return data_reader.GetFloat(spd);
+                    return data_reader.GetFloat(columnName);
                 case DriverDb.MssqlUse:
                     if (s_data_reader == null)
                     {
                         throw new Exception("MS SQL Data Reader is not existing!");
                     }
-                    int pos = s_data_reader.GetOrdinal(spd);
+                    int pos = s_data_reader.GetOrdinal(columnName);
                     return s_data_reader.GetFloat(pos);
                 default:
                     throw new Exception("Not a valid database type");
@@ -4560,7 +4560,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Get value of bolean type.
         /// </summary>
-        public bool GetBoolean(string valid)
+        public bool GetBoolean(string columnName)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -4569,7 +4569,7 @@ namespace CyroDor.DAL
                     {
                         throw new Exception("MY SQL Data Reader is not existing!");
                     }
-                    return data_reader.GetBoolean(valid);
+                    return data_reader.GetBoolean(columnName);
                 case DriverDb.MssqlUse:
                     {
                         if (s_data_reader == null)
@@ -4578,7 +4578,7 @@ namespace CyroDor.DAL
                         }
                         // On SQL Server the column is read as Int16 and any non-zero value means
                         // true; a bit or int column makes GetInt16 throw.
-                        int pos = s_data_reader.GetOrdinal(valid);
+                        int pos = s_data_reader.GetOrdinal(columnName);
                         int valbol = s_data_reader.GetInt16(pos);
                         if (valbol == 0)
                         {
@@ -4596,7 +4596,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Get value of 64 type.
         /// </summary>
-        public ulong GetUInt64(string sensor)
+        public ulong GetUInt64(string columnName)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -4605,13 +4605,13 @@ namespace CyroDor.DAL
                     {
                         throw new Exception("MY SQL Data Reader is not existing!");
                     }
-                    return data_reader.GetUInt64(sensor);
+                    return data_reader.GetUInt64(columnName);
                 case DriverDb.MssqlUse:
                     if (s_data_reader == null)
                     {
                         throw new Exception("MS SQL Data Reader is not existing!");
                     }
-                    int pos = s_data_reader.GetOrdinal(sensor);
+                    int pos = s_data_reader.GetOrdinal(columnName);
                     // The stored value is read as signed Int64 and cast unchecked, so -1 becomes
                     // 18446744073709551615.
                     return (ulong)s_data_reader.GetInt64(pos);
@@ -4622,7 +4622,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Get value of 32 type.
         /// </summary>
-        public uint GetUInt32(string events)
+        public uint GetUInt32(string columnName)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -4631,13 +4631,13 @@ namespace CyroDor.DAL
                     {
                         throw new Exception("MY SQL Data Reader is not existing!");
                     }
-                    return data_reader.GetUInt32(events);
+                    return data_reader.GetUInt32(columnName);
                 case DriverDb.MssqlUse:
                     if (s_data_reader == null)
                     {
                         throw new Exception("MS SQL Data Reader is not existing!");
                     }
-                    int pos = s_data_reader.GetOrdinal(events);
+                    int pos = s_data_reader.GetOrdinal(columnName);
                     // Read as signed Int32 and cast unchecked to uint, so -1 becomes 4294967295.
                     return (uint)s_data_reader.GetInt32(pos);
                 default:
@@ -4647,7 +4647,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Get byte value by name of field.
         /// </summary>
-        public byte GetTinyInt(string events)
+        public byte GetTinyInt(string columnName)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -4656,13 +4656,13 @@ namespace CyroDor.DAL
                     {
                         throw new Exception("MY SQL Data Reader is not existing!");
                     }
-                    return data_reader.GetByte(events);
+                    return data_reader.GetByte(columnName);
                 case DriverDb.MssqlUse:
                     if (s_data_reader == null)
                     {
                         throw new Exception("MS SQL Data Reader is not existing!");
                     }
-                    int pos = s_data_reader.GetOrdinal(events);
+                    int pos = s_data_reader.GetOrdinal(columnName);
                     return s_data_reader.GetByte(pos);
                 default:
                     throw new Exception("Not a valid database type");
@@ -4671,7 +4671,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Get value of string.
         /// </summary>
-        public string GetString(int p)
+        public string GetString(int ordinal)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -4680,13 +4680,13 @@ namespace CyroDor.DAL
                     {
                         throw new Exception("MY SQL Data Reader is not existing!");
                     }
-                    return data_reader.GetString(p);
+                    return data_reader.GetString(ordinal);
                 case DriverDb.MssqlUse:
                     if (s_data_reader == null)
                     {
                         throw new Exception("MS SQL Data Reader is not existing!");
                     }
-                    return s_data_reader.GetString(p);
+                    return s_data_reader.GetString(ordinal);
                 default:
                     throw new Exception("Not a valid database type");
             }
@@ -4709,14 +4709,14 @@ namespace CyroDor.DAL
         /// <summary>
         /// Creation of new parameter .
         /// </summary>
-        public void NewSqlParameter(string parbool, bool mySqlDbType, int num)
+        public void NewSqlParameter(string parameterName, bool value, int index)
         {
             switch (TypeDataBaseForUsing)
             {
                 case DriverDb.MySqlUse:
                     try
                     {
-                        parSql[num] = new MySqlParameter(parbool, mySqlDbType);  /// New mysql parameter.
+                        parSql[index] = new MySqlParameter(parameterName, value);  /// New mysql parameter.
                     }
                     catch (Exception ex)
                     {
@@ -4726,7 +4726,7 @@ namespace CyroDor.DAL
                 case DriverDb.MssqlUse:
                     try
                     {
-                        s_parSql[num] = new SqlParameter(parbool, mySqlDbType);/// New sql parameter.
+                        s_parSql[index] = new SqlParameter(parameterName, value);/// New sql parameter.
                     }
                     catch (Exception ex)
                     {
@@ -4740,7 +4740,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Get data value from the querd results from data base.
         /// </summary>
-        public Object this[String namefild]
+        public Object this[String columnName]
         {
             get // When reading from the index.
             {
@@ -4751,13 +4751,13 @@ namespace CyroDor.DAL
                         {
                             throw new Exception("MY SQL Data Reader is not existing!");
                         }
-                        return data_reader[namefild];
+                        return data_reader[columnName];
                     case DriverDb.MssqlUse:
                         if (s_data_reader == null)
                         {
                             throw new Exception("MS SQL Data Reader is not existing!");
                         }
-                        return s_data_reader[namefild];
+                        return s_data_reader[columnName];
                     default:
                         throw new Exception("Not a valid database type");
                 }
@@ -4767,14 +4767,14 @@ namespace CyroDor.DAL
         /// <summary>
         /// Create new sql parameter.
         /// </summary>
-        public void NewSqlParameter(string iconsmall, byte[] mySqlDbType, int num)
+        public void NewSqlParameter(string parameterName, byte[] value, int index)
         {
             switch (TypeDataBaseForUsing)
             {
                 case DriverDb.MySqlUse:
                     try
                     {
-                        parSql[num] = new MySqlParameter(iconsmall, mySqlDbType);  /// New mysql parameter.
+                        parSql[index] = new MySqlParameter(parameterName, value);  /// New mysql parameter.
                     }
                     catch (Exception ex)
                     {
@@ -4784,7 +4784,7 @@ namespace CyroDor.DAL
                 case DriverDb.MssqlUse:
                     try
                     {
-                        s_parSql[num] = new SqlParameter(iconsmall, mySqlDbType);/// New sql parameter.
+                        s_parSql[index] = new SqlParameter(parameterName, value);/// New sql parameter.
                     }
                     catch (Exception ex)
                     {
@@ -4847,7 +4847,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// New sql parameter by type.
         /// </summary>
-        public void NewSqlParameter(String p, Object types, int num)
+        public void NewSqlParameter(String parameterName, Object types, int index)
         {
             // If types is a provider type enum, the parameter is created typed and without a
             // value; any other object becomes the value. Example in MySQL mode: MySqlDbType.Int32
@@ -4860,11 +4860,11 @@ namespace CyroDor.DAL
                     {
                         if (types.GetType() == typeof(MySqlDbType))
                         {
-                            parSql[num] = new MySqlParameter(p, (MySqlDbType)types);  /// New mysql parameter.
+                            parSql[index] = new MySqlParameter(parameterName, (MySqlDbType)types);  /// New mysql parameter.
                         }
                         else
                         {
-                            parSql[num] = new MySqlParameter(p, types);  /// New mysql parameter.
+                            parSql[index] = new MySqlParameter(parameterName, types);  /// New mysql parameter.
                         }
                     }
                     catch (Exception ex)
@@ -4877,11 +4877,11 @@ namespace CyroDor.DAL
                     {
                         if (types.GetType() == typeof(SqlDbType))
                         {
-                            s_parSql[num] = new SqlParameter(p, (SqlDbType)types);/// New sql parameter.
+                            s_parSql[index] = new SqlParameter(parameterName, (SqlDbType)types);/// New sql parameter.
                         }
                         else
                         {
-                            s_parSql[num] = new SqlParameter(p, types);/// New sql parameter.
+                            s_parSql[index] = new SqlParameter(parameterName, types);/// New sql parameter.
                         }
                     }
                     catch (Exception ex)
@@ -4896,7 +4896,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Get unsigned int 16.
         /// </summary>
-        public ushort GetUInt16(string identifier)
+        public ushort GetUInt16(string columnName)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -4905,13 +4905,13 @@ namespace CyroDor.DAL
                     {
                         throw new Exception("MY SQL Data Reader is not existing!");
                     }
-                    return data_reader.GetUInt16(identifier);
+                    return data_reader.GetUInt16(columnName);
                 case DriverDb.MssqlUse:
                     if (s_data_reader == null)
                     {
                         throw new Exception("MS SQL Data Reader is not existing!");
                     }
-                    int pos = s_data_reader.GetOrdinal(identifier);
+                    int pos = s_data_reader.GetOrdinal(columnName);
                     // Read as Int32 and cast unchecked to ushort, so only the low 16 bits are
                     // kept: 65537 becomes 1.
                     return (ushort)s_data_reader.GetInt32(pos);
@@ -4978,7 +4978,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Get datatime.
         /// </summary>
-        public DateTime ReaderGetDateTime(int p)
+        public DateTime ReaderGetDateTime(int ordinal)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -4987,13 +4987,13 @@ namespace CyroDor.DAL
                     {
                         throw new Exception("MY SQL Data Reader is not existing!");
                     }
-                    return data_reader.GetDateTime(p);
+                    return data_reader.GetDateTime(ordinal);
                 case DriverDb.MssqlUse:
                     if (s_data_reader == null)
                     {
                         throw new Exception("MS SQL Data Reader is not existing!");
                     }
-                    return s_data_reader.GetDateTime(p);
+                    return s_data_reader.GetDateTime(ordinal);
                 default:
                     throw new Exception("Not a valid database type");
             }
@@ -5024,7 +5024,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Get value of details.
         /// </summary>
-        public object GetValue(int param)
+        public object GetValue(int ordinal)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -5033,13 +5033,13 @@ namespace CyroDor.DAL
                     {
                         throw new Exception("MY SQL Data Reader is not existing!");
                     }
-                    return data_reader.GetValue(param);
+                    return data_reader.GetValue(ordinal);
                 case DriverDb.MssqlUse:
                     if (s_data_reader == null)
                     {
                         throw new Exception("MS SQL Data Reader is not existing!");
                     }
-                    return s_data_reader.GetValue(param);
+                    return s_data_reader.GetValue(ordinal);
                 default:
                     throw new Exception("Not a valid database type");
             }
@@ -5498,7 +5498,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Add new parameter to the command.
         /// </summary>
-        public void CommandParametersAdd(String mobitelid, Object int32, Object value)
+        public void CommandParametersAdd(String parameterName, Object dbType, Object value)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -5510,14 +5510,14 @@ namespace CyroDor.DAL
 
                     // The second argument must be the active provider's type enum; the value is
                     // set in the same step.
-                    command.Parameters.Add(mobitelid, (MySqlDbType)int32).Value = value;
+                    command.Parameters.Add(parameterName, (MySqlDbType)dbType).Value = value;
                     break;
                 case DriverDb.MssqlUse:
                     if (s_command == null)
                     {
                         throw new Exception("MS SQL command is not existing!");
                     }
-                    s_command.Parameters.Add(mobitelid, (SqlDbType)int32).Value = value;
+                    s_command.Parameters.Add(parameterName, (SqlDbType)dbType).Value = value;
                     break;
                 default:
                     throw new Exception("Not a valid database type");
@@ -5812,7 +5812,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Sets how command results are applied to the row that is modified.
         /// </summary>
-        public void CommandUpdatedRowSource(UpdateRowSource firstReturnedRecord)
+        public void CommandUpdatedRowSource(UpdateRowSource updatedRowSource)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -5821,14 +5821,14 @@ namespace CyroDor.DAL
                     {
                         throw new Exception("MY SQL command is not existing!");
                     }
-                    command.UpdatedRowSource = firstReturnedRecord;
+                    command.UpdatedRowSource = updatedRowSource;
                     break;
                 case DriverDb.MssqlUse:
                     if (s_command == null)
                     {
                         throw new Exception("MS SQL command is not existing!");
                     }
-                    s_command.UpdatedRowSource = firstReturnedRecord;
+                    s_command.UpdatedRowSource = updatedRowSource;
                     break;
                 default:
                     throw new Exception("Not a valid database type");
@@ -5863,7 +5863,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Add value to the command parameter value 
         /// </summary>
-        public void CommandParametersValue(int i, int id)
+        public void CommandParametersValue(int index, int value)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -5872,16 +5872,16 @@ namespace CyroDor.DAL
                     {
                         throw new Exception("MY SQL command is not existing!");
                     }
-                    // i must be within the command's current parameter count, otherwise the
+                    // index must be within the command's current parameter count, otherwise the
                     // provider throws.
-                    command.Parameters[i].Value = id;
+                    command.Parameters[index].Value = value;
                     break;
                 case DriverDb.MssqlUse:
                     if (s_command == null)
                     {
                         throw new Exception("MS SQL command is not existing!");
                     }
-                    s_command.Parameters[i].Value = id;
+                    s_command.Parameters[index].Value = value;
                     break;
                 default:
                     throw new Exception("Not a valid database type");
@@ -5890,7 +5890,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Add value to the command parameter value 
         /// </summary>
-        public void CommandParametersValue(int i, DateTime value)
+        public void CommandParametersValue(int index, DateTime value)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -5899,14 +5899,14 @@ namespace CyroDor.DAL
                     {
                         throw new Exception("MY SQL command is not existing!");
                     }
-                    command.Parameters[i].Value = value;
+                    command.Parameters[index].Value = value;
                     break;
                 case DriverDb.MssqlUse:
                     if (s_command == null)
                     {
                         throw new Exception("MS SQL command is not existing!");
                     }
-                    s_command.Parameters[i].Value = value;
+                    s_command.Parameters[index].Value = value;
                     break;
                 default:
                     throw new Exception("Not a valid database type");
@@ -5915,7 +5915,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Add value to the command parameter value 
         /// </summary>
-        public void CommandParametersValue(int i, long value)
+        public void CommandParametersValue(int index, long value)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -5924,14 +5924,14 @@ namespace CyroDor.DAL
                     {
                         throw new Exception("MY SQL command is not existing!");
                     }
-                    command.Parameters[i].Value = value;
+                    command.Parameters[index].Value = value;
                     break;
                 case DriverDb.MssqlUse:
                     if (s_command == null)
                     {
                         throw new Exception("MS SQL command is not existing!");
                     }
-                    s_command.Parameters[i].Value = value;
+                    s_command.Parameters[index].Value = value;
                     break;
                 default:
                     throw new Exception("Not a valid database type");
@@ -5940,7 +5940,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Add value to the command parameter value 
         /// </summary>
-        public void CommandParametersValue(int i, string value)
+        public void CommandParametersValue(int index, string value)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -5949,14 +5949,14 @@ namespace CyroDor.DAL
                     {
                         throw new Exception("MY SQL command is not existing!");
                     }
-                    command.Parameters[i].Value = value;
+                    command.Parameters[index].Value = value;
                     break;
                 case DriverDb.MssqlUse:
                     if (s_command == null)
                     {
                         throw new Exception("MS SQL command is not existing!");
                     }
-                    s_command.Parameters[i].Value = value;
+                    s_command.Parameters[index].Value = value;
                     break;
                 default:
                     throw new Exception("Not a valid database type");
@@ -5965,7 +5965,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Add new command parameter by name and type.
         /// </summary>
-        public void CommandParametersAdd(String param, object value)
+        public void CommandParametersAdd(String parameterName, object dbType)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -5976,9 +5976,9 @@ namespace CyroDor.DAL
                     }
                     try
                     {
-                        // value must be the active provider's type enum; a wrong type is only
+                        // dbType must be the active provider's type enum; a wrong type is only
                         // shown in a message box and no parameter is added.
-                        command.Parameters.Add(param, (MySqlDbType)value);
+                        command.Parameters.Add(parameterName, (MySqlDbType)dbType);
                     }
                     catch (Exception ex)
                     {
@@ -5992,7 +5992,7 @@ namespace CyroDor.DAL
                     }
                     try
                     {
-                        s_command.Parameters.Add(param, (SqlDbType)value);
+                        s_command.Parameters.Add(parameterName, (SqlDbType)dbType);
                     }
                     catch (Exception ex)
                     {
@@ -6142,7 +6142,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Starting a new transaction.
         /// </summary>
-        public Object SqlConnectBeginTransaction(System.Data.IsolationLevel readCommitted)
+        public Object SqlConnectBeginTransaction(System.Data.IsolationLevel isolationLevel)
         {
             // Begins the transaction on sqlConnect or s_sqlConnect, which must already be open.
             // The transaction is not attached to any command here; the caller must set it on each
@@ -6154,14 +6154,14 @@ namespace CyroDor.DAL
                     {
                         throw new Exception("MY SQL connect is not existing!");
                     }
-                    transact = sqlConnect.BeginTransaction(readCommitted);
+                    transact = sqlConnect.BeginTransaction(isolationLevel);
                     return transact;
                 case DriverDb.MssqlUse:
                     if (s_sqlConnect == null)
                     {
                         throw new Exception("MS SQL connect is not existing!");
                     }
-                    s_transact = s_sqlConnect.BeginTransaction(readCommitted);
+                    s_transact = s_sqlConnect.BeginTransaction(isolationLevel);
                     return s_transact;
                 default:
                     throw new Exception("Not a valid database type");
@@ -6270,7 +6270,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Get time inside.
         /// </summary>
-        public TimeSpan GetTimeSpan(string timebreak)
+        public TimeSpan GetTimeSpan(string columnName)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -6279,13 +6279,13 @@ namespace CyroDor.DAL
                     {
                         throw new Exception("MY SQL data reader is not existing!");
                     }
-                    return data_reader.GetTimeSpan(timebreak);
+                    return data_reader.GetTimeSpan(columnName);
                 case DriverDb.MssqlUse:
                     if (s_data_reader == null)
                     {
                         throw new Exception("MS SQL data reader is not existing!");
                     }
-                    int pos = s_data_reader.GetOrdinal(timebreak);
+                    int pos = s_data_reader.GetOrdinal(columnName);
                     return s_data_reader.GetTimeSpan(pos);
                 default:
                     throw new Exception("Not a valid database type");
@@ -6479,7 +6479,7 @@ namespace CyroDor.DAL
         /// <summary>
         /// Insert update row source.
         /// </summary>
-        public void AdapterInsertCommandUpdatedRowSource(UpdateRowSource firstReturnedRecord)
+        public void AdapterInsertCommandUpdatedRowSource(UpdateRowSource updatedRowSource)
         {
             switch (TypeDataBaseForUsing)
             {
@@ -6488,14 +6488,14 @@ namespace CyroDor.DAL
                     {
                         throw new Exception("MY SQL data adapter is not existing!");
                     }
-                    _adapter.InsertCommand.UpdatedRowSource = firstReturnedRecord;
+                    _adapter.InsertCommand.UpdatedRowSource = updatedRowSource;
                     break;
                 case DriverDb.MssqlUse:
                     if (s_adapter == null)
                     {
                         throw new Exception("MS SQL data adapter is not existing!");
                     }
-                    s_adapter.InsertCommand.UpdatedRowSource = firstReturnedRecord;
+                    s_adapter.InsertCommand.UpdatedRowSource = updatedRowSource;
                     break;
                 default:
                     throw new Exception("Not a valid database type");
@@ -7595,14 +7595,14 @@ namespace CyroDor.DAL
         /// <summary>
         /// Get long by name of field.
         /// </summary>
-        public Int64 GetInt64(String id)
+        public Int64 GetInt64(String columnName)
         {
             switch (TypeDataBaseForUsing)
             {
                 case DriverDb.MySqlUse:
                     if (data_reader != null) // If data reader is not equal to null.
                     {
-                        return data_reader.GetInt64(id);
+                        return data_reader.GetInt64(columnName);
                     }
                     else
                     {
@@ -7611,7 +7611,7 @@ namespace CyroDor.DAL
                 case DriverDb.MssqlUse:
                     if (s_data_reader != null) // If data reader is not equal to null.
                     {
-                        int pos = s_data_reader.GetOrdinal(id);
+                        int pos = s_data_reader.GetOrdinal(columnName);
                         return s_data_reader.GetInt64(pos);
                     }
                     else
