@@ -198,7 +198,7 @@ namespace CyroDor
 
             packetBlock.crc = SymbolToValue(source[j++]);
 
-            for (int i = 0; i < 136; i++)
+            for (int i = 0; i < Level3.CODED_LEVEL3_LENGTH; i++)
             {
                 packetBlock.data[i] = SymbolToValue(source[i + j]);
             }

@@ -14,7 +14,7 @@ namespace CyroDor
         private const int MAX_LONGITUDE = 108000000; //= 180 * 600000
         private const int MAX_LATITUDE = 54000000; // = 90 * 600000
         /// <summary>
-        /// Speed is a byte (0..255), so MIN_SPEED and the &lt; 0 check never trigger; only values
+        /// Speed is a byte (0..255), so the MIN_SPEED check never triggers; only values
         /// over 110 are rejected.
         /// </summary>
         private const int MAX_SPEED = 110; // км/с
@@ -51,7 +51,7 @@ namespace CyroDor
             dataGps.Altitude = Convert.ToString(packet[18]);
 
             //фильтрация недостоверных GPS данных
-            if (Math.Abs(lon) > MAX_LONGITUDE || Math.Abs(lat) > MAX_LATITUDE || speed > MAX_SPEED || speed < 0)
+            if (Math.Abs(lon) > MAX_LONGITUDE || Math.Abs(lat) > MAX_LATITUDE || speed > MAX_SPEED || speed < MIN_SPEED)
             {
                 dataGps.Valid = "0";
             }

@@ -34,7 +34,7 @@ namespace CyroDor
 			// Every command is exactly 102 bytes, the length GetMessageLevel1 insists on. Byte 0
 			// is the command, bytes 1..2 the message ID, and 3..101 are 99 payload bytes. Bytes a
 			// command does not fill keep the 0x5F fill symbol.
-			byte[] level3Command = new byte[102];
+			byte[] level3Command = new byte[Level3.NOT_CODED_LEVEL3_LENGTH];
 
 			// настроечная команда
 			level3Command[0] = commandId;
@@ -46,7 +46,7 @@ namespace CyroDor
 			level3Command[2] = msgId[1];
 
 			// затирание полезной нагрузки
-			for (int index = 3; index < 102; index++)
+			for (int index = 3; index < Level3.NOT_CODED_LEVEL3_LENGTH; index++)
 			{
 				// Filling with 0x5F instead of 0 marks unused payload bytes. Query commands send
 				// only this header followed by 99 fill bytes.
@@ -74,11 +74,11 @@ namespace CyroDor
 			}
 
 			// Any other length would break the 102 → 136 symbol conversion below.
-			if (level3Command.Length != 102)
+			if (level3Command.Length != Level3.NOT_CODED_LEVEL3_LENGTH)
 			{
 				string message = String.Format(
 					"A1_1. Длина пакета на уровне {0} не соответствует требованиям протокола. Ожидалось {1} байт, принято - {2}.",
-					"LEVEL3", 102, level3Command.Length);
+					Level3.LEVEL_CODE, Level3.NOT_CODED_LEVEL3_LENGTH, level3Command.Length);
 
 				throw new A1Exception(message);
 			}
@@ -115,11 +115,11 @@ namespace CyroDor
 			// полезные данные
 			Array.Copy(
 				CodeDecodeA1Levels.Encode8BitTo6(level3Command), 0,
-				level1, 8, 136);
+				level1, 8, Level3.CODED_LEVEL3_LENGTH);
 
 			// контрольная сумма
 			level1[7] = CodeDecodeA1Levels.ValueToSymbol(
-				Convert.ToByte(Util.CalculateLevel1CRC(level1, 0, 0x88)));
+				Util.CalculateLevel1CRC(level1, 0, 0x88));
 
 			return level1;
 		}

@@ -18,7 +18,7 @@ namespace CyroDor
     public class PacketBlock
     {
         //массив данных пакета А1 без crc
-        public byte[] data = new byte[136]; // 144 - 2(version) - 1(length) - 4(ID) - 1(crc) = 136
+        public byte[] data = new byte[Level3.CODED_LEVEL3_LENGTH]; // 144 - 2(version) - 1(length) - 4(ID) - 1(crc) = 136
         public byte[] version = new byte[2];
         public byte[] id_tt = new byte[4];
         // контрольная сумма
@@ -34,6 +34,6 @@ namespace CyroDor
         /// <summary>
         /// 136 symbols * 6 bits / 8 = 102 bytes.
         /// </summary>
-        public byte[] data = new byte[102]; // 102 - Data Bytes = 136 * 3/4
+        public byte[] data = new byte[Level3.NOT_CODED_LEVEL3_LENGTH]; // 102 - Data Bytes = 136 * 3/4
     }
 }

@@ -1496,8 +1496,7 @@ namespace CyroDor.DAL
                                 String s = oRet.ToString(); // lastId
                                 if (s != "")
                                 {
-                                    int id = Convert.ToInt32(s);
-                                    return id;
+                                    return Convert.ToInt32(s);
                                 }
                                 else
                                 {
@@ -1536,8 +1535,7 @@ namespace CyroDor.DAL
                                 {
                                     try
                                     {
-                                        int nRet = (int)command.LastInsertedId;
-                                        return nRet;
+                                        return (int)command.LastInsertedId;
                                     }
                                     catch (Exception ex)
                                     {
@@ -1567,8 +1565,7 @@ namespace CyroDor.DAL
                                 String s = oRet.ToString(); // lastId
                                 if (s != "")
                                 {
-                                    int id = Convert.ToInt32(s);
-                                    return id;
+                                    return Convert.ToInt32(s);
                                 }
                                 else
                                 {
@@ -1656,9 +1653,7 @@ namespace CyroDor.DAL
                                 // the SQL text as given.
                                 SqlCommand cmdGetLastId = new SqlCommand("SELECT max(id) FROM " + table, s_conn);
                                 cmd.ExecuteNonQuery();
-                                int id = (int)cmdGetLastId.ExecuteScalar();
-
-                                return id;
+                                return (int)cmdGetLastId.ExecuteScalar();
                             }
                             catch (Exception ex)
                             {
@@ -3095,7 +3090,7 @@ namespace CyroDor.DAL
 
                     // The out argument is written back into parmsObjs[1] by Invoke, which is why
                     // the parsed value is read from the array.
-                    if ((Boolean)tryParseMethod.Invoke(null, parmsObjs) == true)
+                    if ((Boolean)tryParseMethod.Invoke(null, parmsObjs))
                     {
                         return (T)parmsObjs[1];
                     }
@@ -3141,7 +3136,7 @@ namespace CyroDor.DAL
 
                     Object[] parms = new object[2] { o.ToString(), null };
 
-                    if ((Boolean)tryParseMethod.Invoke(null, parms) == true)
+                    if ((Boolean)tryParseMethod.Invoke(null, parms))
                     {
                         return (T)parms[1];
                     }
@@ -3245,7 +3240,7 @@ namespace CyroDor.DAL
                                     {
                                         throw new Exception("Sql parameters is not type valid!");
                                     }
-                                    cmd.Parameters.Add((MySqlParameter)paramArray[i]);
+                                    cmd.Parameters.Add(param);
                                 }
                                 cmd.CommandText = sSql;
                                 return GetCommandValue(retInsteadOfNullValue, cmd);
@@ -3280,7 +3275,7 @@ namespace CyroDor.DAL
                                     {
                                         throw new Exception("MS SQL parameters is not type valid!");
                                     }
-                                    cmd.Parameters.Add((SqlParameter)paramArray[i]);
+                                    cmd.Parameters.Add(param);
                                 }
                                 cmd.CommandText = sSql;
                                 return GetCommandValue(retInsteadOfNullValue, cmd);
