@@ -215,14 +215,11 @@ namespace CyroDor
         /// </summary>
         private static bool TestCRC6(byte[] source)
         {
-            bool res = false;
             byte sum = 0;
             // Copies the 144 symbols from position 16 to the end of the 160-byte packet.
             byte[] tmpArray = new byte[144];
             //копируем все из 16 позиции, которые все пакеты пути ТТ
             Array.Copy(source, 16, tmpArray, 0, 144);
-            // Return value is discarded; the call has no effect on the result.
-            SymbolToValue(tmpArray[2]);// декодировать длину, но не нужеанализировать - тольео для выполнения
             // высчитываем сумму по модулю 0x100 (256)
             for(int i = 0; i <= 136; i++)
             {
@@ -236,11 +233,7 @@ namespace CyroDor
             // The top 6 bits of the sum are compared with the decoded CRC symbol. Example: sum
             // 0xB7 >> 2 = 45.
             sum = (byte)(sum >> 2);
-           if (SymbolToValue(tmpArray[7]) == sum) //сравнить 7тый эл-т полученного массива с вычисленной суммой
-           {
-               res = true;
-           }
-            return res;
+            return SymbolToValue(tmpArray[7]) == sum; //сравнить 7тый эл-т полученного массива с вычисленной суммой
         }
 
         #endregion
@@ -373,9 +366,9 @@ namespace CyroDor
                 dataByte_2 += symbol_4_v2;
                 dataByte_3 += symbol_4_v3;
 
-                result[i * 3] = (byte)(dataByte_1 & 0xFF);
-                result[(i * 3) + 1] = (byte)(dataByte_2 & 0xFF);
-                result[(i * 3) + 2] = (byte)(dataByte_3 & 0xFF);
+                result[i * 3] = dataByte_1;
+                result[(i * 3) + 1] = dataByte_2;
+                result[(i * 3) + 2] = dataByte_3;
 
             }
             return result;

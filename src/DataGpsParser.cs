@@ -45,7 +45,7 @@ namespace CyroDor
             int lon = BitConverter.ToInt32(packet, 12) * 10;
             dataGps.Longitude = Convert.ToString(lon);
 
-            int speed = Convert.ToInt32(packet[16]);
+            int speed = packet[16];
             dataGps.Speed = Convert.ToString(speed);
             dataGps.Direction = Convert.ToString(packet[17]);
             dataGps.Altitude = Convert.ToString(packet[18]);
@@ -58,7 +58,7 @@ namespace CyroDor
             else
             {
                 // Bit 3 of byte 19 is the fix flag, written as "1" or "0".
-                dataGps.Valid = Convert.ToString(Convert.ToByte((packet[19] & 8) == 0 ? false : true));
+                dataGps.Valid = (packet[19] & 8) == 0 ? "0" : "1";
             }
 
             StringBuilder bld = new StringBuilder();

@@ -48,13 +48,13 @@ namespace CyroDor
                     readerSettings.XmlResolver = null;
                     XmlReader xr = XmlReader.Create(tr, readerSettings);
                     
-                    GsmOperator ptr = (GsmOperator)xs.Deserialize(xr);
+                    GsmOperator gsmOperator = (GsmOperator)xs.Deserialize(xr);
                     tr.Close();
                     // The dictionary is cleared only after a successful parse. A duplicate or null
                     // AccessPointName then throws partway through the loop, leaving it partly
                     // filled.
                     dictionaryGsm.Clear();
-                    foreach (StructureSaveOperator one in ptr.Operators)
+                    foreach (StructureSaveOperator one in gsmOperator.Operators)
                     {
                         dictionaryGsm.Add(one.AccessPointName, one);
                     }
@@ -81,12 +81,12 @@ namespace CyroDor
             {
                 StructureSaveOperator[] temp = new StructureSaveOperator[dictionaryGsm.Values.Count];
                 dictionaryGsm.Values.CopyTo(temp, 0);
-                GsmOperator ptr = new GsmOperator();
-                ptr.Operators = temp;
-                TextWriter tr = new StreamWriter(filename, false);
+                GsmOperator gsmOperator = new GsmOperator();
+                gsmOperator.Operators = temp;
+                TextWriter writer = new StreamWriter(filename, false);
                 XmlSerializer xs = new XmlSerializer(typeof(GsmOperator));
-                xs.Serialize(tr, ptr);
-                tr.Close();
+                xs.Serialize(writer, gsmOperator);
+                writer.Close();
             }
             catch (Exception exc)
             {

@@ -1309,9 +1309,6 @@ namespace CyroDor
             // After the sum modulo 256 is shifted right by two, the result is 0..63. Example: a
             // sum of 1000 gives 1000 mod 256 = 232, and 232 >> 2 = 58.
             result = result >> 2;
-            // The shifted value is already below 64, so this mask has no effect, and
-            // Convert.ToByte never overflows here.
-            result &= 255;
 
             return Convert.ToByte(result);
         }
