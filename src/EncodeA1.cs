@@ -41,7 +41,7 @@ namespace CyroDor
 
 			// порядковый номер текущей команды (два байта (младший первый))
 			byte[] msgId = Level4Converter.UShortToBytes(messageId);
-			// UShortToBytes puts the low byte first, so message ID 0x1234 becomes 0x34, 0x12.
+			// UShortToBytes puts the high byte first, so message ID 0x1234 becomes 0x12, 0x34.
 			level3Command[1] = msgId[0];
 			level3Command[2] = msgId[1];
 
