@@ -156,15 +156,15 @@ namespace CyroDor
                 {
                     //б) Сохраняем само сообщение, используя id источника, id телетрека,
                     //   время отправки сообщения и время получения сервером
-                    ISrvDbCommand mobitelCommand = _commandCache.GetDbCommand<A1InsertMessages>();
+                    ISrvDbCommand messageCommand = _commandCache.GetDbCommand<A1InsertMessages>();
                     // The time is recorded as Unix time in UTC. The last argument is 0 here and 1
                     // in SaveA1MessagesForOnline, which is what separates the two kinds of message
                     // rows.
-                    mobitelCommand.Init(Util.ToUnixTime(DateTime.UtcNow), commandId, sourceId, "", mobitelId, messageCounter, 0);
-                    execStatus = mobitelCommand.Execute();
+                    messageCommand.Init(Util.ToUnixTime(DateTime.UtcNow), commandId, sourceId, "", mobitelId, messageCounter, 0);
+                    execStatus = messageCommand.Execute();
                     if (execStatus == ExecutionStatus.OK)
                     {
-                        messageId = ((A1InsertMessages)mobitelCommand).NewMessageId;
+                        messageId = ((A1InsertMessages)messageCommand).NewMessageId;
                     }
                 }
             }
@@ -403,14 +403,14 @@ namespace CyroDor
                 sourceId = ((A1InsertSource)command).NewSourceId;
                 //б) Сохраняем само сообщение, используя id источника, id телетрека,
                 //   время отправки сообщения и время получения сервером
-                ISrvDbCommand mobitelCommand = _commandCache.GetDbCommand<A1InsertMessages>();
+                ISrvDbCommand messageCommand = _commandCache.GetDbCommand<A1InsertMessages>();
                 // The trailing 1 marks this message as the online variant. See the 0 passed in
                 // SaveInMessages.
-                mobitelCommand.Init(Util.ToUnixTime(DateTime.UtcNow), commandId, sourceId, "", mobitelId, messageCounter, 1);
-                execStatus = mobitelCommand.Execute();
+                messageCommand.Init(Util.ToUnixTime(DateTime.UtcNow), commandId, sourceId, "", mobitelId, messageCounter, 1);
+                execStatus = messageCommand.Execute();
                 if (execStatus == ExecutionStatus.OK)
                 {
-                    messageId = ((A1InsertMessages)mobitelCommand).NewMessageId;
+                    messageId = ((A1InsertMessages)messageCommand).NewMessageId;
                 }
             }
             return execStatus;
